@@ -1,0 +1,117 @@
+using Resources;
+
+namespace Accounts;
+
+/// <summary>
+/// One round of a tournament.
+/// </summary>
+public sealed class Round2
+{
+    [System.Runtime.CompilerServices.SpecialName]
+    public int GetNumber()
+    {
+		return number;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetNumber(int value)
+    {
+		this.number = value;
+	}
+
+    /// <summary>
+    /// Stored on its own; this type holds no match collection to check it against.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public int GetMatchCount()
+    {
+		return matchCount;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetMatchCount(int value)
+    {
+		this.matchCount = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public string GetName()
+    {
+		return name;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetName(string value)
+    {
+		this.name = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public string GetLabel()
+    {
+		return label;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetLabel(string value)
+    {
+		this.label = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public string GetComment()
+    {
+		return comment;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetComment(string value)
+    {
+		comment = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public global::System.DateTime GetStartedAt()
+    {
+		return startedAt;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetStartedAt(global::System.DateTime value)
+    {
+		startedAt = value;
+	}
+
+    /// <summary>
+    /// Null until set. Setting it does not add this round to the tournament's Rounds, and adding it
+    /// there does not set this, so both sides must be assigned.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public global::Accounts.Tournament? GetTournament()
+    {
+		return tournament;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetTournament(global::Accounts.Tournament? value)
+    {
+		tournament = value;
+	}
+
+    private int number;
+
+    private int matchCount;
+
+    private string name = IdGenerator.wat();
+
+    private string label = IdGenerator.wat();
+
+    private string comment = IdGenerator.wat();
+
+    /// <summary>
+    /// Holds the construction time in UTC until SetStartedAt is called.
+    /// </summary>
+    private global::System.DateTime startedAt = global::System.DateTime.UtcNow;
+
+    private global::Accounts.Tournament? tournament;
+}

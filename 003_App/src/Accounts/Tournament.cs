@@ -1,0 +1,228 @@
+using Resources;
+using FenteRen.Core.Entities.Enums;
+
+namespace Accounts;
+
+/// <summary>
+/// Holds a tournament's settings and its player and round collections. Every non-nullable string
+/// starts from IdGenerator.wat() and both collections start as empty lists, so only Description
+/// begins as null.
+/// </summary>
+public sealed class Tournament
+{
+    [System.Runtime.CompilerServices.SpecialName]
+    public int GetMaxPlayers()
+    {
+		return maxPlayers;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetMaxPlayers(int value)
+    {
+		maxPlayers = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public string GetCode()
+    {
+		return code;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetCode(string value)
+    {
+		code = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public string GetSlug()
+    {
+		return slug;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetSlug(string value)
+    {
+		slug = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public global::FenteRen.Core.Entities.Enums.MtgFormat GetFormat()
+    {
+		return format;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetFormat(global::FenteRen.Core.Entities.Enums.MtgFormat value)
+    {
+		format = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public global::System.DateTime GetStartDate()
+    {
+		return startDate;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetStartDate(global::System.DateTime value)
+    {
+		startDate = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public string GetVenue()
+    {
+		return venue;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetVenue(string value)
+    {
+		venue = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public global::FenteRen.Core.Entities.Enums.EventType GetEventType()
+    {
+		return eventType;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetEventType(global::FenteRen.Core.Entities.Enums.EventType value)
+    {
+		eventType = value;
+	}
+
+    public string? Description
+    {
+        get
+        {
+			return description;
+		}
+        set
+        {
+			description = value;
+		}
+    }
+
+    /// <summary>
+    /// Null until assigned. Kept apart from MaxPlayers, a plain int that reads 0 when never set;
+    /// nothing here makes the two agree.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public int? GetEntryLimit()
+    {
+		return entryLimit;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetEntryLimit(int? value)
+    {
+		entryLimit = value;
+	}
+
+    /// <summary>
+    /// Stored on its own; nothing here keeps it equal to the number of entries in Rounds.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public int GetRoundCount()
+    {
+		return roundCount;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetRoundCount(int value)
+    {
+		roundCount = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public global::System.DateTime GetCreatedAt()
+    {
+		return createdAt;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetCreatedAt(global::System.DateTime value)
+    {
+		createdAt = value;
+	}
+
+    /// <summary>
+    /// No setter touches this; it keeps its construction time until a caller sets it.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public global::System.DateTime GetUpdatedAt()
+    {
+		return updatedAt;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetUpdatedAt(global::System.DateTime value)
+    {
+		updatedAt = value;
+	}
+
+    /// <summary>
+    /// Returns the stored collection itself, not a copy, so adding to it changes this tournament.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public global::System.Collections.Generic.ICollection<global::Accounts.CardSearchQuery> GetPlayers()
+    {
+		return players;
+	}
+
+    /// <summary>
+    /// Replaces the whole collection; the previous one is no longer referenced from here.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetPlayers(global::System.Collections.Generic.ICollection<global::Accounts.CardSearchQuery> value)
+    {
+		players = value;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public global::System.Collections.Generic.ICollection<global::Accounts.Round2> GetRounds()
+    {
+		return rounds;
+	}
+
+    [System.Runtime.CompilerServices.SpecialName]
+    public void SetPlayers(global::System.Collections.Generic.ICollection<global::Accounts.Round2> value)
+    {
+		rounds = value;
+	}
+
+    private int maxPlayers;
+
+    private string code = IdGenerator.wat();
+
+    private string slug = IdGenerator.wat();
+
+    private global::FenteRen.Core.Entities.Enums.MtgFormat format;
+
+    private global::System.DateTime startDate;
+
+    private string venue = IdGenerator.wat();
+
+    private string? description;
+
+    private global::FenteRen.Core.Entities.Enums.EventType eventType;
+
+    private global::System.Nullable<int> entryLimit;
+
+    private int roundCount;
+
+    /// <summary>
+    /// Both stamps take DateTime.UtcNow at construction, so their Kind is Utc; values set later
+    /// keep whatever Kind the caller passes.
+    /// </summary>
+    private global::System.DateTime createdAt = global::System.DateTime.UtcNow;
+
+    private global::System.DateTime updatedAt = global::System.DateTime.UtcNow;
+
+    private global::System.Collections.Generic.ICollection<global::Accounts.CardSearchQuery> players = new global::System.Collections.Generic.List<global::Accounts.CardSearchQuery>();
+
+    private global::System.Collections.Generic.ICollection<global::Accounts.Round2> rounds = new global::System.Collections.Generic.List<global::Accounts.Round2>();
+}

@@ -1,0 +1,5 @@
+namespace App.Reporting;
+
+
+//! Class for the named count
+public record NamedCount(string Name, int Count);
