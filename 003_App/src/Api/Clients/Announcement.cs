@@ -1,4 +1,4 @@
-using e;
+using Resources;
 
 namespace Api.Clients
 {

@@ -1,4 +1,4 @@
-using e;
+using Resources;
 using global::System.Collections.Generic;
 
 namespace Api.Clients
