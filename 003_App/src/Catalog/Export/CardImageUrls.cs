@@ -3,8 +3,8 @@ namespace Catalog.Export;
 /// <summary>Swaps Scryfall's "small" card-image path segment for "normal".</summary>
 public static class CardImageUrls
 {
-    private const string SmallImageSegment = "cards.scryfall.io/small/";
-    private const string NormalImageSegment = "cards.scryfall.io/normal/";
+    internal const string SmallImageSegment = "cards.scryfall.io/small/";
+    internal const string NormalImageSegment = "cards.scryfall.io/normal/";
 
     /// <summary>Promotes <paramref name="url" /> from the small CDN segment to normal; non-matching values pass through unchanged.</summary>
     public static string NormalizeImageUrl(string? url)

@@ -1,0 +1,10 @@
+namespace Abstractions;
+
+/// <summary>A card's standing in one format.</summary>
+public enum CardLegalityStatus
+{
+    Legal,
+    NotLegal,
+    Banned,
+    Restricted,
+}
