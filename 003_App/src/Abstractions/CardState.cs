@@ -1,3 +1,4 @@
+using App.ArticleScoring;
 using System;
 using System.Collections.Generic;
 

@@ -48,13 +48,13 @@ public sealed class Attendance
     /// Returns null until SetPlayer is called, though the type is not marked nullable.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public global::Player GetPlayer()
+    public global::App.Sideboard.Player GetPlayer()
     {
 		return player;
 	}
 
     [System.Runtime.CompilerServices.SpecialName]
-    public void SetPlayer(global::Player value)
+    public void SetPlayer(global::App.Sideboard.Player value)
     {
 		this.player = value;
 	}
@@ -101,7 +101,7 @@ public sealed class Attendance
 
     private int seatNumber;
 
-    private global::Player player;
+    private global::App.Sideboard.Player player;
 
     /// <summary>
     /// New records start as Going.

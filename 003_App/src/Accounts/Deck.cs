@@ -48,13 +48,13 @@ public sealed class Deck
 	}
 
     [System.Runtime.CompilerServices.SpecialName]
-    public global::Player GetPlayer()
+    public global::App.Sideboard.Player GetPlayer()
     {
 		return player;
 	}
 
     [System.Runtime.CompilerServices.SpecialName]
-    public void SetPlayer(global::Player value)
+    public void SetPlayer(global::App.Sideboard.Player value)
     {
 		player = value;
 	}
@@ -104,7 +104,7 @@ public sealed class Deck
 
     private int losses;
 
-    private global::Player player;
+    private global::App.Sideboard.Player player;
 
     private string deckName = IdGenerator.wat();
 

@@ -58,13 +58,13 @@ public sealed class Game
 	}
 
     [System.Runtime.CompilerServices.SpecialName]
-    public global::Player GetPlayer()
+    public global::App.Sideboard.Player GetPlayer()
     {
 		return player;
 	}
 
     [System.Runtime.CompilerServices.SpecialName]
-    public void SetPlayer(global::Player value)
+    public void SetPlayer(global::App.Sideboard.Player value)
     {
 		this.player = value;
 	}
@@ -95,5 +95,5 @@ public sealed class Game
 
     private int seatNumber;
 
-    private global::Player player;
+    private global::App.Sideboard.Player player;
 }

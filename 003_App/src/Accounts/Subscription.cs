@@ -1,4 +1,5 @@
 using Resources;
+using SubscriptionTier2 = FenteRen.Core.Entities.Enums.SubscriptionTier;
 
 namespace Accounts;
 

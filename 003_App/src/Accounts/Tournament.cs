@@ -168,7 +168,7 @@ public sealed class Tournament
     /// Returns the stored collection itself, not a copy, so adding to it changes this tournament.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public global::System.Collections.Generic.ICollection<global::Accounts.CardSearchQuery> GetPlayers()
+    public global::System.Collections.Generic.ICollection<global::App.Bindings.CardSearchQuery> GetPlayers()
     {
 		return players;
 	}
@@ -177,7 +177,7 @@ public sealed class Tournament
     /// Replaces the whole collection; the previous one is no longer referenced from here.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public void SetPlayers(global::System.Collections.Generic.ICollection<global::Accounts.CardSearchQuery> value)
+    public void SetPlayers(global::System.Collections.Generic.ICollection<global::App.Bindings.CardSearchQuery> value)
     {
 		players = value;
 	}
@@ -222,7 +222,7 @@ public sealed class Tournament
 
     private global::System.DateTime updatedAt = global::System.DateTime.UtcNow;
 
-    private global::System.Collections.Generic.ICollection<global::Accounts.CardSearchQuery> players = new global::System.Collections.Generic.List<global::Accounts.CardSearchQuery>();
+    private global::System.Collections.Generic.ICollection<global::App.Bindings.CardSearchQuery> players = new global::System.Collections.Generic.List<global::App.Bindings.CardSearchQuery>();
 
     private global::System.Collections.Generic.ICollection<global::Accounts.Round2> rounds = new global::System.Collections.Generic.List<global::Accounts.Round2>();
 }

@@ -13,14 +13,14 @@ namespace Catalog
     public class MatchRecord : IEquatable<MatchRecord?>
     {
         readonly int matchId;
-        readonly Abstractions.ajo player;
+        readonly Abstractions.UserAccount player;
         readonly int wins;
         readonly int losses;
         readonly int draws;
         readonly int? roundNumber;
         readonly string? note;
 
-        public MatchRecord(int matchId, Abstractions.ajo player, int wins, int losses, int draws, int? roundNumber, string? note)
+        public MatchRecord(int matchId, Abstractions.UserAccount player, int wins, int losses, int draws, int? roundNumber, string? note)
         {
             this.matchId = matchId;
             this.player = player;
@@ -39,7 +39,7 @@ namespace Catalog
 
         public int MatchId { get => matchId; init => matchId = value; }
 
-        public Abstractions.ajo Player { get => player; init => player = value; }
+        public Abstractions.UserAccount Player { get => player; init => player = value; }
 
         public int Wins { get => wins; init => wins = value; }
 
@@ -104,7 +104,7 @@ namespace Catalog
             // Hashes exactly the fields Equals compares, so equal records hash alike. The
             // multiply-add chain relies on integer overflow wrapping; the null-forgiving marks
             // only silence warnings, since the default comparer hashes null as 0.
-            return ((((((EqualityComparer<Type>.Default.GetHashCode(RuntimeType) * -1521134295 + EqualityComparer<int>.Default.GetHashCode(matchId)) * -1521134295 + EqualityComparer<Abstractions.ajo>.Default.GetHashCode(player!)) * -1521134295 + EqualityComparer<int>.Default.GetHashCode(wins)) * -1521134295 + EqualityComparer<int>.Default.GetHashCode(losses)) * -1521134295 + EqualityComparer<int>.Default.GetHashCode(draws)) * -1521134295 + EqualityComparer<int?>.Default.GetHashCode(roundNumber)) * -1521134295 + EqualityComparer<string?>.Default.GetHashCode(note!);
+            return ((((((EqualityComparer<Type>.Default.GetHashCode(RuntimeType) * -1521134295 + EqualityComparer<int>.Default.GetHashCode(matchId)) * -1521134295 + EqualityComparer<Abstractions.UserAccount>.Default.GetHashCode(player!)) * -1521134295 + EqualityComparer<int>.Default.GetHashCode(wins)) * -1521134295 + EqualityComparer<int>.Default.GetHashCode(losses)) * -1521134295 + EqualityComparer<int>.Default.GetHashCode(draws)) * -1521134295 + EqualityComparer<int?>.Default.GetHashCode(roundNumber)) * -1521134295 + EqualityComparer<string?>.Default.GetHashCode(note!);
         }
 
         public override bool Equals(object? obj)
@@ -114,7 +114,7 @@ namespace Catalog
 
         public virtual bool Equals(MatchRecord? other)
         {
-            return ReferenceEquals(this, other) || (other is not null && this.RuntimeType == other.RuntimeType && EqualityComparer<int>.Default.Equals(matchId, other.matchId) && EqualityComparer<Abstractions.ajo>.Default.Equals(player, other.player) && EqualityComparer<int>.Default.Equals(wins, other.wins) && EqualityComparer<int>.Default.Equals(losses, other.losses) && EqualityComparer<int>.Default.Equals(draws, other.draws) && EqualityComparer<int?>.Default.Equals(roundNumber, other.roundNumber) && EqualityComparer<string?>.Default.Equals(note, other.note));
+            return ReferenceEquals(this, other) || (other is not null && this.RuntimeType == other.RuntimeType && EqualityComparer<int>.Default.Equals(matchId, other.matchId) && EqualityComparer<Abstractions.UserAccount>.Default.Equals(player, other.player) && EqualityComparer<int>.Default.Equals(wins, other.wins) && EqualityComparer<int>.Default.Equals(losses, other.losses) && EqualityComparer<int>.Default.Equals(draws, other.draws) && EqualityComparer<int?>.Default.Equals(roundNumber, other.roundNumber) && EqualityComparer<string?>.Default.Equals(note, other.note));
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace Catalog
         /// Out parameters follow constructor order, so positional deconstruction mirrors
         /// construction.
         /// </summary>
-        public void Deconstruct(out int matchId, out Abstractions.ajo player, out int wins, out int losses, out int draws, out int? roundNumber, out string? note)
+        public void Deconstruct(out int matchId, out Abstractions.UserAccount player, out int wins, out int losses, out int draws, out int? roundNumber, out string? note)
         {
             matchId = this.MatchId;
             player = this.Player;

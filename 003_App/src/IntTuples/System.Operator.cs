@@ -408,17 +408,17 @@ namespace Abstractions {
     /// Equality and hashing depend only on the runtime kind reported by ConcreteType. Two distinct
     /// instances of the same concrete subclass are equal and share a hash.
     /// </summary>
-    public abstract class Attacker : IEquatable<Attacker> {
+    public abstract class RecordBase : IEquatable<RecordBase> {
         /// <summary>
         /// Subclasses must return a new object of their own type, or the copy will not compare
         /// equal to the original.
         /// </summary>
-        public abstract Attacker Clone();
+        public abstract RecordBase Clone();
     /// <summary>
     /// Every subclass must override this with its own type. Two subclasses that leave it alone both
-    /// report Attacker, and then compare equal and hash alike.
+    /// report RecordBase, and then compare equal and hash alike.
     /// </summary>
-    protected virtual Type ConcreteType => typeof(Attacker);
+    protected virtual Type ConcreteType => typeof(RecordBase);
 
         /// <summary>
         /// With ShouldAppendSpace left false, the output is the two generated fragments followed
@@ -443,7 +443,7 @@ namespace Abstractions {
             return false;
         }
 
-        public static bool operator !=(Attacker? left,    Attacker? right) {
+        public static bool operator !=(RecordBase? left,    RecordBase? right) {
             return !(left == right);
         }
 
@@ -452,7 +452,7 @@ namespace Abstractions {
         /// reference. The operands are compared with ReferenceEquals so this operator does not call
         /// itself.
         /// </summary>
-        public static bool operator ==(Attacker? left,    Attacker? right) {
+        public static bool operator ==(RecordBase? left,    RecordBase? right) {
             return ReferenceEquals(left, right) || (!ReferenceEquals(left, null) && left.Equals(right));
         }
 
@@ -465,11 +465,11 @@ namespace Abstractions {
         }
 
         /// <summary>
-        /// The as cast sends null and any object that is not an Attacker to the typed overload as
+        /// The as cast sends null and any object that is not an RecordBase to the typed overload as
         /// null, which returns false.
         /// </summary>
         public override bool Equals(object? obj) {
-            return Equals(obj as Attacker);
+            return Equals(obj as RecordBase);
         }
 
         /// <summary>
@@ -477,7 +477,7 @@ namespace Abstractions {
         /// before other.ConcreteType is read. It is virtual, so a subclass may narrow it, but it
         /// must stay consistent with GetHashCode.
         /// </summary>
-        public virtual bool Equals(Attacker? other)
+        public virtual bool Equals(RecordBase? other)
             => object.ReferenceEquals(this, other)
                    || (!(other is null)
                        && ConcreteType == other.ConcreteType);
@@ -485,14 +485,14 @@ namespace Abstractions {
         /// <summary>
     /// 拷贝构造
     /// </summary>
-    protected Attacker(Attacker? original) {
+    protected RecordBase(RecordBase? original) {
         }
 
     /// <summary>
-    /// The copy constructor above has an empty body because Attacker holds no state. Subclass
+    /// The copy constructor above has an empty body because RecordBase holds no state. Subclass
     /// copies chain through it only for the call's sake.
     /// </summary>
-    protected Attacker() {}
+    protected RecordBase() {}
     }
 }
 namespace Records {

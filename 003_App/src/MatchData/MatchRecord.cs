@@ -503,7 +503,7 @@ public sealed class MatchRecord
         }
     }
 
-    public ICollection<Match2> Games
+    public ICollection<App.Documents.Match2> Games
     {
         get
         {
@@ -539,5 +539,5 @@ public sealed class MatchRecord
     /// Games starts as an empty list, so a new record can be enumerated without a null check. The
     /// setter stores the reference it is given, not a copy.
     /// </summary>
-    private ICollection<Match2> games = new System.Collections.Generic.List<Match2>();
+    private ICollection<App.Documents.Match2> games = new System.Collections.Generic.List<App.Documents.Match2>();
 }

@@ -1,6 +1,6 @@
 namespace Records;
 
 /// <summary>
-/// IsValid comes from RecordBase unchanged, and Count carries no range check.
+/// IsValid comes from ValidatedRecord unchanged, and Count carries no range check.
 /// </summary>
-public sealed record CountRecord(int Count) : Abstractions.RecordBase;
+public sealed record CountRecord(int Count) : Abstractions.ValidatedRecord;

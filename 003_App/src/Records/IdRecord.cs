@@ -4,4 +4,4 @@ namespace Records;
 /// IdRecord(5) never equals CodeRecord(5) or SerialRecord(5), because the record type takes part in
 /// equality.
 /// </summary>
-public sealed record IdRecord(int Id) : Abstractions.RecordBase;
+public sealed record IdRecord(int Id) : Abstractions.ValidatedRecord;

@@ -5,6 +5,7 @@ using Abstractions;
 
 namespace Records
 {
+    using RecordBase = Abstractions.ValidatedRecord;
     public sealed record CountRecord2(int Count) : RecordBase;
     public sealed record IndexedLetterRecord(int Index, char Letter) : RecordBase;
     public sealed record RangeRecord(int Anchor, int? LowerLimit, int? UpperLimit) : RecordBase;
@@ -26,6 +27,7 @@ namespace Abstractions
 
 namespace Records
 {
+    using RecordBase = Abstractions.ValidatedRecord;
     /// <summary>
     /// Equality compares the Attackers list by reference, so records holding equal tuples in
     /// different lists are unequal.

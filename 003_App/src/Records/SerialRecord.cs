@@ -1,6 +1,6 @@
 namespace Records;
 
 /// <summary>
-/// IsValid comes from RecordBase; a with-expression copies the record, changing only Serial.
+/// IsValid comes from ValidatedRecord; a with-expression copies the record, changing only Serial.
 /// </summary>
-public sealed record SerialRecord(int Serial) : Abstractions.RecordBase;
+public sealed record SerialRecord(int Serial) : Abstractions.ValidatedRecord;

@@ -1,3 +1,5 @@
+using Accounts;
+using App.Sideboard;
 using App.Documents;
 using FenteRen.Core.Entities.Enums;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using FenteRen.Core.Entities.Enums;
 using Abstractions;
 
 namespace Api.Services;
@@ -12,7 +13,7 @@ public interface IRecognizer2
     /// <param name="limit"> Maximum number of card matches to return </param>
     /// <param name="cancellationToken"> Cancellation token </param>
     /// <returns> Collection of detected cards </returns>
-    Task<IEnumerable<ProductRecord>> RecognizeWords(byte[] imageData, RecognitionMode method = RecognitionMode.Hybrid, int minConfidence = 10, int limit = 15, CancellationToken cancellationToken = default);
+    Task<IEnumerable<ProductRecord>> RecognizeWords(byte[] imageData, DetectionMode method = DetectionMode.Hybrid, int minConfidence = 10, int limit = 15, CancellationToken cancellationToken = default);
 
     /// <summary> Add a card image to the database </summary>
     /// <param name="cardData"> Card image bytes to add to database </param>
@@ -37,5 +38,5 @@ public interface IRecognizer2
     /// <param name="method"> Recognition mode to use </param>
     /// <param name="cancellationToken"> Cancellation token </param>
     /// <returns> The score, zero by default </returns>
-    public Task<float> ScoreImage(byte[] imageData, RecognitionMode method = RecognitionMode.Hybrid, CancellationToken cancellationToken = default) => Task.FromResult(0f);
+    public Task<float> ScoreImage(byte[] imageData, DetectionMode method = DetectionMode.Hybrid, CancellationToken cancellationToken = default) => Task.FromResult(0f);
 }

@@ -1,3 +1,4 @@
+using Accounts;
 using System.Collections.Generic;
 using FenteRen.Core.Entities.Enums;
 

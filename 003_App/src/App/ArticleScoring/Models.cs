@@ -1,3 +1,4 @@
+using Abstractions;
 using App.Documents;
 
 namespace App.ArticleScoring;

@@ -192,13 +192,6 @@ namespace FenteRen.Core.Entities.Enums
         NotGoing = 3,
     }
 
-    public enum BetaSignupStatus
-    {
-        Pending,
-        Accepted,
-        Revoked,
-    }
-
     public enum CardSupportStatus
     {
         Unclassified,
@@ -360,6 +353,9 @@ namespace FenteRen.Core.Entities.Enums
         SkippedOptOut = 4,
         SkippedDuplicate = 5,
         SkippedNoEmail = 6,
+        PermanentFailure = 7,
+        RetryExhausted = 8,
+        Suppressed = 9,
     }
 
     /// <summary>
@@ -934,6 +930,7 @@ namespace Reporting
         Option5 = 5,
         Option6 = 6,
         Option7 = 7,
+        Critical = 8,
     }
 }
 
@@ -978,6 +975,10 @@ namespace Catalog
 
 namespace App.ArticleScoring
 {
+    using Api.Clients;
+    using App.Bindings;
+    using App.Reporting;
+
     public interface IArchetypeClassifier
     {
         /// <summary>
@@ -1058,6 +1059,7 @@ namespace App.ArticleScoring
         Option2 = 2,
         Option3 = 3,
         Option4 = 4,
+        Unknown = 5,
     }
 
     public interface IUserSession

@@ -1,0 +1,8 @@
+namespace Abstractions;
+
+public enum ValueKind
+{
+    Counted,
+    Weighted,
+    Ignored,
+}

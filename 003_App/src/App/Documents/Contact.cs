@@ -1,0 +1,7 @@
+namespace App.Documents;
+
+public enum Contact
+{
+    Named,
+    Numbered,
+}

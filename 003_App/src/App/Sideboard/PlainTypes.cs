@@ -1,0 +1,5 @@
+// Types the code names and uses as a whole, with no member read; each in its plainest form.
+namespace App.Sideboard;
+
+public class AttendanceEntry { }
+public class ReportDetail { }
