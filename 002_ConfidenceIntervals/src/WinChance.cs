@@ -40,7 +40,7 @@ public static class WinChance
     {
         get
         {
-            return CurrentPolicy.Axis1;
+            return CurrentPolicy.Sample;
         }
     }
 
@@ -48,7 +48,7 @@ public static class WinChance
     {
         get
         {
-            return CurrentPolicy.Axis2;
+            return CurrentPolicy.Deck;
         }
     }
 
@@ -56,7 +56,7 @@ public static class WinChance
     {
         get
         {
-            return CurrentPolicy.Axis3;
+            return CurrentPolicy.Archetype;
         }
     }
 
@@ -64,7 +64,7 @@ public static class WinChance
     {
         get
         {
-            return CurrentPolicy.Axis4;
+            return CurrentPolicy.Season;
         }
     }
 
@@ -72,7 +72,7 @@ public static class WinChance
     {
         get
         {
-            return CurrentPolicy.Axis5;
+            return CurrentPolicy.Recency;
         }
     }
 
@@ -80,7 +80,7 @@ public static class WinChance
     {
         get
         {
-            return CurrentPolicy.Axis6;
+            return CurrentPolicy.Real;
         }
     }
 
@@ -88,7 +88,7 @@ public static class WinChance
     {
         get
         {
-            return CurrentPolicy.Axis7;
+            return CurrentPolicy.Overlap;
         }
     }
 
@@ -96,7 +96,7 @@ public static class WinChance
     {
         get
         {
-            return CurrentPolicy.Axis8;
+            return CurrentPolicy.Priors;
         }
     }
 
@@ -209,7 +209,7 @@ public static class WinChance
         double sidePoints = 0d;
         // The side term applies only in linear mode, on a side that is not closed, when either
         // count is 6 or less. Own 2 and Other 5 give 3 × 2.2 = 6.6. Own 5 and Other 6 give 1 × 1.3
-        // = 1.3.
+        // = 1.3. Squash then folds it in with the structural points, so 6.6 alone shows as ≈ 6.52.
         if (!cal && !side.IsClosed && Math.Min(side.Own, side.Other) <= 6)
         {
             int sideGap = Math.Clamp(side.Other - side.Own, -6, 6);
