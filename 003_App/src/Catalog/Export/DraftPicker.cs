@@ -35,10 +35,10 @@ public static class DraftPicker
             double[] beliefs = new double[5];
             // Each draw is divided by 1000, shifted down by 1 and scaled by the margin. For
             // example, a draw of 1500 with margin 2 gives 1.0.
-            for (int j = 0; j < 5; j++) beliefs[j] = (rng.NextInt(2001) / 1000.0 - 1.0) * t.GetMargin();
+            for (int j = 0; j < 5; j++) beliefs[j] = (rng.NextInt(2001) / 1000.0 - 1.0) * t.Margin;
             // The boosted axis gets an extra 0.8 margin on top of its jitter. ColorAxisBonus
             // ignores seats with fewer than five weights.
-            beliefs[rng.NextInt(5)] += t.GetMargin() * 0.8;
+            beliefs[rng.NextInt(5)] += t.Margin * 0.8;
             // Weights are set on the copy, not on the archetype entry, which can be shared by
             // several seats.
             var seatCopy = c.Copy();
@@ -90,7 +90,7 @@ public static class DraftPicker
         // If no candidate is in pickOrder, the first card offered is taken.
         if (ranked.Count == 0) return pickOrder[0];
 
-        int topCount = Math.Min(t.GetRank(), ranked.Count);
+        int topCount = Math.Min(t.Rank, ranked.Count);
         var top = ranked.Take(topCount).ToList();
         // The 0.05 floor keeps the division finite. Lower temperatures push the sample toward the
         // top card.
@@ -178,6 +178,6 @@ public static class DraftPicker
         if (card.Colors.Any(playableColors.Contains)) return 0.0;
         // Growth is linear and capped. For example, ratio 0.5 at four picks past the start gives
         // 2.0 unless the threshold is lower. At the start pick it is zero.
-        return Math.Min(t.GetThreshold(), t.GetRatio() * (pickNumber - seat.GetStarvationStart()));
+        return Math.Min(t.Threshold, t.Ratio * (pickNumber - seat.GetStarvationStart()));
     }
 }

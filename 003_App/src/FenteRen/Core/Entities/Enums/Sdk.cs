@@ -827,6 +827,12 @@ namespace Catalog.Export
         Bit17 = 131072,
         Bit18 = 262144,
         Bit19 = 524288,
+        Evasion = 1048576,
+        CreatureType = 2097152,
+        ProgressiveActivation = 4194304,
+        ReactiveTriggering = 8388608,
+        ActiveAbilityInstant = 16777216,
+        ManaRamp = 33554432,
     }
 
     /// <summary>
