@@ -1,5 +1,6 @@
 using Abstractions;
 using Accounts;
+using App.Cards;
 using FenteRen.Core.Entities.Enums;
 using System.Collections.Generic;
 using System.Threading.Tasks;
