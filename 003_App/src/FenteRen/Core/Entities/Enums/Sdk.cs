@@ -745,6 +745,8 @@ namespace FenteRen.Core.Entities.Enums
         AutoVerified,
         ManuallyApproved,
         Rejected,
+        Verified,
+        Unverified,
     }
 }
 
@@ -917,6 +919,9 @@ namespace Reporting
         Option2 = 2,
         Option3 = 3,
         Option4 = 4,
+        Error = 5,
+        Warning = 6,
+        Info = 7,
     }
 
     public enum ThemeChoice
