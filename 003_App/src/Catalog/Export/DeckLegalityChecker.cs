@@ -196,8 +196,8 @@ public static class DeckLegalityChecker
             {
                 if (factByName.TryGetValue(item.Name, out var commanderFact))
                 {
-                    commanderColors |= commanderFact.GetWeight();
-                    if (!commanderFact.GetIsBasic())
+                    commanderColors |= commanderFact.Weight;
+                    if (!commanderFact.IsBasic)
                     {
                         AddFlag(item.Name, CardStatusFlags.Disallowed);
                         issues.Add(new LegalityIssue(IssueSeverity.Warning, IdGenerator.weg(), item.Name + IdGenerator.weh()));
@@ -216,15 +216,15 @@ public static class DeckLegalityChecker
         {
             factByName.TryGetValue(name, out var maybeFact);
             // Names whose facts report legendary skip the copy limit entirely.
-            if (maybeFact?.GetIsLegendary() == true) continue;
+            if (maybeFact?.IsLegendary == true) continue;
 
             // Cards without facts count as Legal here, so the legality callback is never called
             // for them.
             var status = maybeFact is null ? CardLegalityStatus.Legal : legality(name, format);
-            // A cap from GetRank takes precedence. Only when it is null does a restricted card get
+            // A cap from Rank takes precedence. Only when it is null does a restricted card get
             // 1, and otherwise the format's MaxCopies applies. In Normal60, an unranked legal card
             // has a cap of 4, so 5 copies is an error.
-            var copyCap = maybeFact?.GetRank() ?? (status == CardLegalityStatus.Restricted ? 1 : rules.MaxCopies);
+            var copyCap = maybeFact?.Rank ?? (status == CardLegalityStatus.Restricted ? 1 : rules.MaxCopies);
             // A cap of int.MaxValue, as in Limited, means there is no copy limit.
             if (copies > copyCap && copyCap != int.MaxValue)
             {
@@ -291,7 +291,7 @@ public static class DeckLegalityChecker
                 // A card is off colour when its colour bits have any bit outside the commanders'
                 // union. With commanders 0b011 and a card 0b101, 0b101 & ~0b011 = 0b100, which is
                 // nonzero, so the card is flagged. A card with no colour bits always passes.
-                if (factByName.TryGetValue(item.Name, out var fact) && (fact.GetWeight() & ~commanderColors) != 0)
+                if (factByName.TryGetValue(item.Name, out var fact) && (fact.Weight & ~commanderColors) != 0)
                 {
                     AddFlag(item.Name, CardStatusFlags.MismatchedTotal);
                     offColorNames.Add(item.Name);

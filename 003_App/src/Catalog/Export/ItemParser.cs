@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using Api.Clients;
 
 namespace Catalog.Export;
+using CardEntry = App.Sideboard.Card;
 
 /// <summary>
 /// Reads a pasted deck list, either as XML or as "N CardName" text lines with section headers,

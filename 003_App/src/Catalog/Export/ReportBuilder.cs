@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using App.Sideboard;
 
 namespace Catalog.Export;
+using Deck = App.Sideboard.Deck;
 
 /// <summary>
 /// Serialises a <see cref="Deck"/> to plain-text and XML formats used for export and copy-to-clipboard.
