@@ -4,7 +4,7 @@ using FenteRen.Core.Entities.Enums;
 namespace Adapters;
 
 public sealed class ArenaLogParser : IPlatformProvider {
-    public GamePlatform Platform => GamePlatform.Arena;
+    public GamePlatform Platform => GamePlatform.Mtga;
 
     /// <summary>
     /// Both branches report Unavailable quality. Reading the lines only decides between

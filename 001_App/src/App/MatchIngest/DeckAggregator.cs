@@ -1,4 +1,4 @@
-using App.Decklists;
+using DecklistLine = Adapters.DeckCardEntry;
 using FenteRen.Core.Entities.Enums;
 
 namespace App.MatchIngest;
@@ -23,7 +23,7 @@ internal static class DeckAggregator
         {
             // Zone values other than Sideboard fold into Main before the key is built, so they
             // merge with main-deck cards.
-            var key = (NormalizeZone(line.Zone), line.Name.Trim().ToLowerInvariant());
+            var key = (NormalizeZone(line.GetZone()), line.GetName().Trim().ToLowerInvariant());
             if (!quantities.ContainsKey(key))
             {
                 quantities[key] = 0;
@@ -31,20 +31,20 @@ internal static class DeckAggregator
             }
             // The sum is unchecked. Example: "2 Bolt" plus "2 bolt" gives 4, under the spelling
             // "Bolt".
-            quantities[key] += line.Quantity;
+            quantities[key] += line.GetCount();
         }
 
         var uniqueNames = new Dictionary<(DeckZone, string), string>();
         foreach (var line in lines)
         {
-            var key = (NormalizeZone(line.Zone), line.Name.Trim().ToLowerInvariant());
+            var key = (NormalizeZone(line.GetZone()), line.GetName().Trim().ToLowerInvariant());
             // TryAdd keeps the first spelling seen for each key.
-            uniqueNames.TryAdd(key, line.Name.Trim());
+            uniqueNames.TryAdd(key, line.GetName().Trim());
         }
 
         return order.Select(key => new DecklistLine(uniqueNames[key], quantities[key], key.Item1)).ToList();
     }
 
     private static DeckZone NormalizeZone(DeckZone zone)
-        => zone == DeckZone.Sideboard ? DeckZone.Sideboard : DeckZone.Main;
+        => zone == DeckZone.Sideboard ? DeckZone.Sideboard : DeckZone.Mainboard;
 }

@@ -1,6 +1,6 @@
 using System.Security.Cryptography;
 using System.Text;
-using App.Decklists;
+using DecklistLine = Adapters.DeckCardEntry;
 using FenteRen.Core.Entities.Enums;
 
 namespace App.MatchIngest;
@@ -24,11 +24,11 @@ public static class DeckFingerprinter
 
     private static string BuildCardKey(DecklistLine line)
     {
-        var zone = line.Zone == DeckZone.Sideboard ? StringTable.GetString475() : StringTable.GetString474();
+        var zone = line.GetZone() == DeckZone.Sideboard ? StringTable.GetString475() : StringTable.GetString474();
         // The name is normalized the same way as in merging, so differences in case or surrounding
         // whitespace do not change the hash.
-        var cardName = line.Name.Trim().ToLowerInvariant();
+        var cardName = line.GetName().Trim().ToLowerInvariant();
         var separator = StringTable.GetString476();
-        return $"{zone}{separator}{cardName}{separator}{line.Quantity}";
+        return $"{zone}{separator}{cardName}{separator}{line.GetCount()}";
     }
 }

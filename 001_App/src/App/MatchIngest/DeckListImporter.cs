@@ -1,7 +1,8 @@
 using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Linq;
-using App.Decklists;
+using DecklistEntry = Adapters.DeckTemplate;
+using DecklistLine = Adapters.DeckCardEntry;
 using FenteRen.Core.Entities.Enums;
 
 namespace App.MatchIngest;
@@ -23,7 +24,7 @@ public static partial class DeckListImporter
     public static DecklistEntry ParseTextDeck(string? exportText, MtgFormat format = MtgFormat.Unknown, string? name = null)
     {
         var lines = new List<DecklistLine>();
-        var zone = DeckZone.Main;
+        var zone = DeckZone.Mainboard;
         // This is set only after at least one card, so blank lines at the start do not switch to
         // the sideboard.
         var sawBlank = false;
@@ -49,7 +50,7 @@ public static partial class DeckListImporter
             }
 
             // Cards after the separating blank line are sideboard even without an explicit header.
-            if (sawBlank && zone == DeckZone.Main)
+            if (sawBlank && zone == DeckZone.Mainboard)
                 zone = DeckZone.Sideboard;
 
             var m = EntryRegex().Match(trimmed);
@@ -66,7 +67,7 @@ public static partial class DeckListImporter
             lines.Add(new DecklistLine(cardName, qty, zone));
         }
 
-        return new DecklistEntry(name, format, GamePlatform.MTGA, DeckAggregator.MergeEntries(lines));
+        return new DecklistEntry(name, format, GamePlatform.Mtga, DeckAggregator.MergeEntries(lines));
     }
 
     /// <summary>
@@ -101,14 +102,14 @@ public static partial class DeckListImporter
                     StringTable.GetString409(),
                     StringComparison.OrdinalIgnoreCase);
 
-                lines.Add(new DecklistLine(card.Trim(), qty, sideboard ? DeckZone.Sideboard : DeckZone.Main));
+                lines.Add(new DecklistLine(card.Trim(), qty, sideboard ? DeckZone.Sideboard : DeckZone.Mainboard));
             }
         }
         catch (XmlException)
         {
         }
 
-        return new DecklistEntry(name, format, GamePlatform.MTGA, DeckAggregator.MergeEntries(lines));
+        return new DecklistEntry(name, format, GamePlatform.Mtga, DeckAggregator.MergeEntries(lines));
     }
 
     /// <summary>

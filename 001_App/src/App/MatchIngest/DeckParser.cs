@@ -8,7 +8,7 @@ public static class DeckParser
 {
     /// <summary>
     /// Keys match ignoring case, but the whole trimmed deck name must equal a key. A name with
-    /// extra words around the format name maps to UnknownFormat.
+    /// extra words around the format name maps to Unknown.
     /// </summary>
     private static readonly IReadOnlyDictionary<string, MtgFormat> FormatNameMap =
         new Dictionary<string, MtgFormat>(StringComparer.OrdinalIgnoreCase)
@@ -26,8 +26,8 @@ public static class DeckParser
     public static MtgFormat ParseFormat(string? name)
     {
         if (string.IsNullOrWhiteSpace(name))
-            return MtgFormat.UnknownFormat;
-        return FormatNameMap.TryGetValue(name.Trim(), out var f) ? f : MtgFormat.UnknownFormat;
+            return MtgFormat.Unknown;
+        return FormatNameMap.TryGetValue(name.Trim(), out var f) ? f : MtgFormat.Unknown;
     }
 
     public static DeckDocument? ParseDeck(string? xml)

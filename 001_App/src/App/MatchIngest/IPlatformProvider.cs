@@ -7,5 +7,5 @@ namespace App.MatchIngest;
 public interface IPlatformProvider
 {
     GamePlatform Platform { get; }
-    PlatformInfo GetPlatformInfo(string name);
+    ParseResult GetPlatformInfo(string name);
 }

@@ -6,5 +6,6 @@ public enum LoadStage
     /// </summary>
     Idle,
     Loading,
-    Loaded
+    Loaded,
+    None
 }

@@ -173,7 +173,7 @@ public static class MatchIngestBuilder
             return null;
 
         return new MatchIngestRequest(
-            GamePlatform.Arena,
+            GamePlatform.Mtga,
             format,
             eventType,
             string.IsNullOrWhiteSpace(rankContext) ? null : rankContext,
@@ -184,7 +184,7 @@ public static class MatchIngestBuilder
             openerWasOnPlay,
             playedAt,
             playedAt,
-            DataQuality.Full,
+            DataQuality.FullLog,
             StringTable.GetString296() + log.MatchId,
             games,
             string.IsNullOrWhiteSpace(opponentArchetype) ? null : opponentArchetype,

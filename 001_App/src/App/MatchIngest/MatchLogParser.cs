@@ -93,8 +93,8 @@ public static partial class MatchLogParser
                 if (gp.Success)
                 {
                     var side = string.Equals(gp.Groups["wl"].Value, "W", StringComparison.OrdinalIgnoreCase)
-                        ? GameResult.Won
-                        : GameResult.Lost;
+                        ? GameResult.Win
+                        : GameResult.Loss;
                     // The entry is keyed by game number, so a repeated "Match 2:" overwrites the
                     // earlier record. Example: "Match 2:" then "W (2 - 1)" stores game 2 as won
                     // with a user score of 2 and an opponent score of 1.
@@ -135,8 +135,8 @@ public static partial class MatchLogParser
             outcome = anchorSide.Value.side;
         else if (anchorGameNumber is null && recordWinner != null)
             outcome = string.Equals(recordWinner, userName, StringComparison.OrdinalIgnoreCase)
-                ? GameResult.Won
-                : GameResult.Lost;
+                ? GameResult.Win
+                : GameResult.Loss;
 
         return new MatchOutcome(
             Outcome: outcome,

@@ -38,6 +38,11 @@ public sealed class CardReference : IEquatable<CardReference>
     public string GetName() => name;
 
     /// <summary>
+    /// The name under the form MatchIngestBuilder reads it.
+    /// </summary>
+    public string CardName => name;
+
+    /// <summary>
     /// All fields are mutable and feed GetHashCode, so an instance must not be changed while it is
     /// a key in a hash set or dictionary.
     /// </summary>
@@ -132,6 +137,24 @@ public sealed class LogEntry
     private IReadOnlyList<CardReference> references = Array.Empty<CardReference>();
 
     public string? Player { get; init; }
+
+    /// <summary>
+    /// The game of the match this entry belongs to. A log parsed from one game file leaves it 0.
+    /// </summary>
+    public int GameNumber { get; init; }
+
+    /// <summary>
+    /// Kind, text, value, turn and references under the forms MatchIngestBuilder reads them.
+    /// </summary>
+    public ErrorCode Type => kind;
+
+    public string Message => text;
+
+    public int? Value => value;
+
+    public int? Turn => turn;
+
+    public IReadOnlyList<CardReference> Cards => references;
 
     public ErrorCode GetKind() => kind;
 

@@ -7,5 +7,9 @@ public enum ProcessState
     Pending,
     Running,
     Paused,
-    Finished
+    Finished,
+    SetCode,
+    SimpleFormat,
+    FlexFormat,
+    Unknown
 }

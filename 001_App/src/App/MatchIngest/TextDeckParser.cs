@@ -1,5 +1,6 @@
 using System.Text.RegularExpressions;
-using App.Decklists;
+using DecklistEntry = Adapters.DeckTemplate;
+using DecklistLine = Adapters.DeckCardEntry;
 using FenteRen.Core.Entities.Enums;
 
 namespace App.MatchIngest;
@@ -22,7 +23,7 @@ public static partial class TextDeckParser
     public static DecklistEntry ParseDeckText(string? dekContent, MtgFormat format = MtgFormat.Unknown, string? name = null)
     {
         var lines = new List<DecklistLine>();
-        var zone = DeckZone.Main;
+        var zone = DeckZone.Mainboard;
 
         // Splitting on '\n' leaves '\r' at the end of CRLF lines; the Trim below removes it.
         foreach (var raw in (dekContent ?? string.Empty).Split('\n'))
@@ -37,7 +38,7 @@ public static partial class TextDeckParser
                 case "main_deck_label":
                 case "main":
                 case "maindeck":
-                    zone = DeckZone.Main;
+                    zone = DeckZone.Mainboard;
                     // A header line is never parsed as a card.
                     continue;
                 case var header when header == StringTable.GetString407():
@@ -60,6 +61,6 @@ public static partial class TextDeckParser
             lines.Add(new DecklistLine(cardName, qty, zone));
         }
 
-        return new DecklistEntry(name, format, GamePlatform.MTGO, DeckAggregator.MergeEntries(lines));
+        return new DecklistEntry(name, format, GamePlatform.Mtgo, DeckAggregator.MergeEntries(lines));
     }
 }

@@ -287,6 +287,7 @@ namespace FenteRen.Core.Entities.Enums
         Partial,
         Ocr,
         Manual,
+        Unavailable,
     }
 
     public enum DataQualityRecommendedAction
@@ -430,6 +431,13 @@ namespace FenteRen.Core.Entities.Enums
         OpenPlay,
         CommanderParty,
         StandardShowdown,
+        Sealed = 40,
+        Limited = 41,
+        Vintage = 42,
+        Legacy = 43,
+        Pauper = 44,
+        Premodern = 45,
+        Modern = 46,
     }
 
     public enum FallbackType
@@ -445,6 +453,10 @@ namespace FenteRen.Core.Entities.Enums
         Drawn = 1,
         OpponentSeen = 2,
         Played = 3,
+        DeckOpening = 4,
+        HandClosing = 5,
+        MySideboardAtStart = 6,
+        OpponentSideboard = 7,
     }
 
     public enum GamePlatform
@@ -509,6 +521,7 @@ namespace FenteRen.Core.Entities.Enums
         Limited = 16,
         Cedh,
         Custom,
+        Brawl = 19,
     }
 
     /// <summary>
