@@ -26,6 +26,7 @@ public class MatchIngestBuilderTests
             E(1, ErrorCode.PlayDrawChoice, "Me", StringTable.GetString469()),
             E(1, ErrorCode.HandKept, "Me", value: 6),
             E(1, ErrorCode.TurnStart, "Me", turn: 3),
+            E(1, ErrorCode.TurnStart, "Opp", turn: 2),
             E(1, ErrorCode.GameOutcome, "Me", StringTable.GetString331()),
             E(2, ErrorCode.PlayDrawChoice, "Opp", StringTable.GetString469()),
             E(2, ErrorCode.TurnStart, "Opp", turn: 5),
