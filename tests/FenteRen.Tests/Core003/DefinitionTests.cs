@@ -1,0 +1,35 @@
+using Xunit;
+using Definition = Api.Services.Definition;
+using Ids = Resources.IdGenerator;
+using Locator = Abstractions.Locator;
+using PriceBand = Catalog.Export.PriceBand;
+using Valuer = Catalog.Export.Valuer;
+
+namespace FenteRen.Tests.Core003;
+
+public class DefinitionTests
+{
+    [Fact]
+    public void Create_values_once_parses_locator_once_and_searches_summary()
+    {
+        var summary = "has " + Ids.FirstTerm().ToUpperInvariant();
+        var definition = Definition.Create("d1", "Bolt", summary, "  set/123 ", "red", 5);
+        Assert.Equal(PriceBand.Mid, definition.GetPriceBand());
+        Assert.Equal(Valuer.Estimate("Bolt", summary, "red", 5), definition.GetPriceBand());
+        Assert.Equal(PriceBand.Unknown, Definition.Create("d2", "", summary, "", "red", 5).GetPriceBand());
+        definition.SetPrice(50);
+        Assert.Equal(PriceBand.Mid, definition.GetPriceBand());
+
+        Assert.Equal(Locator.Parse("set/123"), definition.Locator);
+        definition.SetDetail("other");
+        Assert.Equal(new Locator("set/123"), definition.Locator);
+
+        Assert.True(definition.HasFirstTerm());
+        Assert.False(definition.HasSecondTerm());
+        definition.SetSummary(Ids.SecondTerm());
+        Assert.True(definition.HasSecondTerm());
+        Assert.False(definition.HasFirstTerm());
+        definition.SetSummary(null!);
+        Assert.False(definition.HasFirstTerm());
+    }
+}
