@@ -37,6 +37,7 @@ public class ValueObjectTests
         Assert.True(alpha == copy);
         Assert.Equal(alpha.GetHashCode(), copy.GetHashCode());
         Assert.False(((RecordBase)alpha).Equals(new BetaRecord()));
+        Assert.NotEqual(new BetaRecord().GetHashCode(), alpha.GetHashCode());
         Assert.False(alpha.Equals(null));
         Assert.Equal(Ids.aasz() + Ids.wan() + "}", alpha.ToString());
     }
