@@ -209,7 +209,7 @@ public static class WinChance
         double sidePoints = 0d;
         // The side term applies only in linear mode, on a side that is not closed, when either
         // count is 6 or less. Own 2 and Other 5 give 3 × 2.2 = 6.6. Own 5 and Other 6 give 1 × 1.3
-        // = 1.3. Squash then folds it in with the structural points, so 6.6 alone shows as ≈ 6.52.
+        // = 1.3.
         if (!cal && !side.IsClosed && Math.Min(side.Own, side.Other) <= 6)
         {
             int sideGap = Math.Clamp(side.Other - side.Own, -6, 6);

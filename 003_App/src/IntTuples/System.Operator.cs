@@ -465,7 +465,7 @@ namespace Abstractions {
         }
 
         /// <summary>
-        /// The as cast sends null and any object that is not an RecordBase to the typed overload as
+        /// The as cast sends null and any object that is not a RecordBase to the typed overload as
         /// null, which returns false.
         /// </summary>
         public override bool Equals(object? obj) {

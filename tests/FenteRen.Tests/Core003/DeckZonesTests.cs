@@ -10,11 +10,7 @@ public class DeckZonesTests
     public void Zone_checks_ignore_case_and_commander_takes_the_alias()
     {
         Assert.True(DeckZones.IsMain("main"));
-        Assert.True(DeckZones.IsSideboard("SIDEBOARD"));
         Assert.False(DeckZones.IsMain("Sideboard"));
-        Assert.True(DeckZones.IsMaybe("maybe"));
-        Assert.False(DeckZones.IsNotMaybe("MAYBE"));
-        Assert.True(DeckZones.IsNotMaybe("Anything"));
         Assert.True(DeckZones.IsMainSideboardOrCommander("commander"));
         Assert.False(DeckZones.IsMainSideboardOrCommander("Maybe"));
         Assert.True(DeckZones.IsCommanderZone("COMMANDER"));

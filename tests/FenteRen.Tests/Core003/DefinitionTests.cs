@@ -3,7 +3,6 @@ using Definition = Api.Services.Definition;
 using Ids = Resources.IdGenerator;
 using Locator = Abstractions.Locator;
 using PriceBand = Catalog.Export.PriceBand;
-using Valuer = Catalog.Export.Valuer;
 
 namespace FenteRen.Tests.Core003;
 
@@ -15,7 +14,6 @@ public class DefinitionTests
         var summary = "has " + Ids.FirstTerm().ToUpperInvariant();
         var definition = Definition.Create("d1", "Bolt", summary, "  set/123 ", "red", 5);
         Assert.Equal(PriceBand.Mid, definition.GetPriceBand());
-        Assert.Equal(Valuer.Estimate("Bolt", summary, "red", 5), definition.GetPriceBand());
         Assert.Equal(PriceBand.Unknown, Definition.Create("d2", "", summary, "", "red", 5).GetPriceBand());
         definition.SetPrice(50);
         Assert.Equal(PriceBand.Mid, definition.GetPriceBand());

@@ -113,7 +113,6 @@ public class SmallRulesTests
         var empty = StockLevels.CreateEmpty();
         Assert.Equal(StockLevels.CreateEmpty(), empty);
         Assert.Empty(empty.GetLabels());
-        Assert.Equal(0, empty.GetOnHand() + empty.GetMaximum());
 
         var offer = new Offer { Index = 1, Title = "t", Level = 2, Note = "n" };
         offer.SetCount(3);

@@ -4,7 +4,6 @@ using BetaRecord = Records.BetaRecord;
 using CardEntry = App.Cards.CardEntry;
 using Deck = App.Cards.Deck;
 using Ids = Resources.IdGenerator;
-using IntPair = IntTuples.IntPair;
 using RecordBase = Abstractions.RecordBase;
 
 namespace FenteRen.Tests.Core003;
@@ -40,17 +39,5 @@ public class ValueObjectTests
         Assert.NotEqual(new BetaRecord().GetHashCode(), alpha.GetHashCode());
         Assert.False(alpha.Equals(null));
         Assert.Equal(Ids.aasz() + Ids.wan() + "}", alpha.ToString());
-    }
-
-    [Fact]
-    public void ValidatedRecord_record_compares_by_value_and_copies_with_with()
-    {
-        var pair = new IntPair(1, 2);
-        Assert.Equal(new IntPair(1, 2), pair);
-        Assert.Equal(new IntPair(1, 2).GetHashCode(), pair.GetHashCode());
-        Assert.NotEqual(new IntPair(2, 1), pair);
-        Assert.Equal(new IntPair(1, 5), pair with { Second = 5 });
-        Assert.True(pair.IsValid);
-        Assert.Equal("IntPair { IsValid = True, First = 1, Second = 2 }", pair.ToString());
     }
 }

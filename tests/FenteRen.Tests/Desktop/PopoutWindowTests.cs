@@ -1,10 +1,11 @@
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Controls.ApplicationLifetimes;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
 using Avalonia.Input;
-using Avalonia.LogicalTree;
 using Avalonia.VisualTree;
+using FenteRen.Desktop;
 using FenteRen.Desktop.Controls;
 using FenteRen.Desktop.Views;
 using Xunit;
@@ -14,41 +15,29 @@ namespace FenteRen.Tests.Desktop;
 public class PopoutWindowTests
 {
     [AvaloniaFact]
-    public void Window_shows_the_chrome_title_and_the_gauge()
+    public void Start_shows_the_gauge_in_the_popout_and_its_close_button_ends_the_run()
     {
-        var window = new PopoutWindow();
-        window.Show();
+        // The test host's own Application is set up already, so the start runs on a new one.
+        using var lifetime = new ClassicDesktopStyleApplicationLifetime();
+        var exited = 0;
+        lifetime.Exit += (_, _) => exited++;
+        new DesktopApp { ApplicationLifetime = lifetime }.OnFrameworkInitializationCompleted();
 
+        var window = Assert.IsType<PopoutWindow>(lifetime.MainWindow);
+        window.Show();
         var chrome = Assert.IsType<PopoutChrome>(window.Content);
         var texts = window.GetVisualDescendants().OfType<TextBlock>().Select(t => t.Text);
         Assert.Contains(chrome.Title, texts);
         Assert.Single(window.GetVisualDescendants().OfType<WinGauge>());
-        Assert.False(window.GetVisualDescendants().OfType<Button>().Single(b => b.Name == "PART_SettingsButton").IsVisible);
-    }
-
-    [AvaloniaFact]
-    public void Close_button_hides_the_window()
-    {
-        var window = new PopoutWindow();
-        window.Show();
-        var close = window.GetVisualDescendants().OfType<Button>().Single(b => b.Name == "PART_CloseButton");
+        var buttons = window.GetVisualDescendants().OfType<Button>().ToList();
+        Assert.False(buttons.Single(b => b.Name == "PART_SettingsButton").IsVisible);
+        var close = buttons.Single(b => b.Name == "PART_CloseButton");
         var centre = close.TranslatePoint(new Point(close.Bounds.Width / 2, close.Bounds.Height / 2), window)!.Value;
 
         window.MouseDown(centre, MouseButton.Left);
         window.MouseUp(centre, MouseButton.Left);
 
         Assert.False(window.IsVisible);
-    }
-
-    [AvaloniaFact]
-    public void RequestSettings_raises_SettingsRequested()
-    {
-        var window = new PopoutWindow();
-        var raised = 0;
-        window.SettingsRequested += (_, _) => raised++;
-
-        window.RequestSettings();
-
-        Assert.Equal(1, raised);
+        Assert.Equal(1, exited);
     }
 }

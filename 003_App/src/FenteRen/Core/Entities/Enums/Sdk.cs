@@ -385,7 +385,7 @@ namespace FenteRen.Core.Entities.Enums
     }
 
     /// <summary>
-    /// Values come in blocks that start at 0, 10, 20 and 30. With System.Text.Json's default
+    /// Values come in blocks that start at 0, 10, 20, 30 and 40. With System.Text.Json's default
     /// settings an enum is written as its number, so moving a member changes what previously
     /// written numbers read back as.
     /// </summary>
