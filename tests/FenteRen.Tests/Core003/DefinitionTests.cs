@@ -9,7 +9,7 @@ namespace FenteRen.Tests.Core003;
 public class DefinitionTests
 {
     [Fact]
-    public void Create_values_once_parses_locator_once_and_searches_summary()
+    public void Create_values_once_parses_locator_from_detail_and_searches_summary()
     {
         var summary = "has " + Ids.FirstTerm().ToUpperInvariant();
         var definition = Definition.Create("d1", "Bolt", summary, "  set/123 ", "red", 5);
@@ -20,7 +20,14 @@ public class DefinitionTests
 
         Assert.Equal(Locator.Parse("set/123"), definition.Locator);
         definition.SetDetail("other");
-        Assert.Equal(new Locator("set/123"), definition.Locator);
+        Assert.Equal(new Locator("other"), definition.Locator);
+
+        // Printing one of two identical definitions leaves them equal and hashing alike.
+        Definition Twin() => Definition.Create("d3", "Bolt", summary, "set/1", "red", 5);
+        var printed = Twin();
+        _ = printed.ToString();
+        Assert.Equal(printed.GetHashCode(), Twin().GetHashCode());
+        Assert.Equal(Twin(), printed);
 
         Assert.True(definition.HasFirstTerm());
         Assert.False(definition.HasSecondTerm());

@@ -44,16 +44,17 @@ public class DeckTextTests
     [Fact]
     public void CheckLegality_reports_size_copies_bans_and_colours()
     {
-        TypeLineInfo Fact(string name, byte colours = 0) => new(name, "", colours, false, null, true);
+        TypeLineInfo Fact(string name, byte colours = 0) => new(name, "", colours, name == "Boss", null, name == "Forest");
 
         var sixty = DeckLegalityChecker.CheckLegality(MtgFormat.Modern,
-            [new Entry("Bolt", 3, DeckZones.MainZone), new Entry("bolt", 2, DeckZones.SideboardZone), new Entry("Ban", 1, DeckZones.MainZone)],
+            [new Entry("Bolt", 3, DeckZones.MainZone), new Entry("bolt", 2, DeckZones.SideboardZone), new Entry("Ban", 1, DeckZones.MainZone),
+                new Entry("Forest", 20, DeckZones.MainZone)],
             n => Fact(n), (n, _) => n == "Ban" ? CardLegalityStatus.Banned : CardLegalityStatus.Legal);
         Assert.Equal([Ids.wdn(), Ids.wei(), Ids.wep()], sixty.Issues.Select(i => i.CardName));
         Assert.Equal(Flags.ExceedsCopyLimit, sixty.Statuses["Bolt"]);
         Assert.Equal(Flags.Banned, sixty.Statuses["Ban"]);
 
-        List<Entry> Commander(int mains) => [new Entry("Boss", 1, DeckZones.CommanderZone),
+        List<Entry> Commander(int mains, string boss = "Boss") => [new Entry(boss, 1, DeckZones.CommanderZone),
             .. Enumerable.Range(1, mains).Select(i => new Entry("C" + i, 1, DeckZones.MainZone))];
         Func<string, TypeLineInfo?> colours = n => Fact(n, n == "Boss" ? (byte)0b011 : n == "C100" ? (byte)0b100 : (byte)0b001);
         var legal = DeckLegalityChecker.CheckLegality(MtgFormat.Commander, Commander(99), colours, (_, _) => CardLegalityStatus.Legal);
@@ -62,6 +63,8 @@ public class DeckTextTests
         var over = DeckLegalityChecker.CheckLegality(MtgFormat.Commander, Commander(100), colours, (_, _) => CardLegalityStatus.Legal);
         Assert.Equal([Ids.wdn(), Ids.wey()], over.Issues.Select(i => i.CardName));
         Assert.Equal(Flags.MismatchedTotal, Assert.Single(over.Statuses).Value);
+        var bear = DeckLegalityChecker.CheckLegality(MtgFormat.Commander, Commander(99, "Bear"), colours, (_, _) => CardLegalityStatus.Legal);
+        Assert.Equal((Ids.weg(), Flags.Disallowed), (Assert.Single(bear.Issues).CardName, bear.Statuses["Bear"]));
 
         var unruled = DeckLegalityChecker.CheckLegality(MtgFormat.Custom,
             [new Entry("Known", 9, DeckZones.MainZone), new Entry("Lost", 1, DeckZones.MainZone), new Entry("LOST", 1, DeckZones.SideboardZone)],

@@ -57,6 +57,7 @@ public class DraftTests
         var picks = Enumerable.Range(0, 200).Select(_ => DraftPicker.PickCard(pack, scores, [], seats[0], 1, rng).GrpId).ToHashSet();
         Assert.Subset(new HashSet<int> { 1, 2, 3, 4 }, picks);
         Assert.True(picks.Count > 1);
+        Assert.InRange(DraftPicker.PickCard([.. pack, pack[0]], scores, [], seats[0], 1, rng).GrpId, 1, 4);
         Assert.Throws<ArgumentOutOfRangeException>(() => DraftPicker.PickCard(new List<CardInfo>(), scores, [], seats[0], 1, rng));
 
         var deck = new[] { "WU", "W", "R" }.Select(c => new CardInfo { Colors = c }).ToList();

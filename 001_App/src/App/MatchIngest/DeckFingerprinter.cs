@@ -14,9 +14,9 @@ public static class DeckFingerprinter
     public static string ComputeDeckHash(IEnumerable<DecklistLine> lines)
     {
         var keys = lines.Select(BuildCardKey);
-        // Sorting makes the hash independent of line order. The sort is culture-sensitive, so the
-        // same deck could hash differently under another culture.
-        var joined = string.Join(StringTable.GetString408(), keys.OrderBy(k => k));
+        // Sorting makes the hash independent of line order. The sort is ordinal, so the same deck
+        // hashes alike under every culture.
+        var joined = string.Join(StringTable.GetString408(), keys.OrderBy(k => k, StringComparer.Ordinal));
         // Duplicate lines are not merged here. Pass merged lines, or "2 X" and "2 X" will hash
         // differently from "4 X".
         return Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(joined))).ToLowerInvariant();

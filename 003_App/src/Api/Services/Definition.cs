@@ -24,7 +24,7 @@ namespace Api.Services {
         public string GetSummary() { return Summary; }
         public void SetSummary(string value) { Summary = value; }
         public string GetDetail() { return Detail; }
-        public void SetDetail(string value) { Detail = value; }
+        public void SetDetail(string value) { Detail = value; CachedLocator = null!; }
         public string GetGroup() { return Group; }
         public void SetGroup(string value) { Group = value; }
         public string GetCode() { return Code; }
@@ -41,7 +41,7 @@ namespace Api.Services {
         public void SetPriceBand(Catalog.Export.PriceBand value) { Band = value; }
         /// <summary>
         /// Detail is parsed on the first read of Locator, and the result is kept in CachedLocator.
-        /// A later SetDetail does not clear that cache, so Locator keeps returning the first parse.
+        /// SetDetail clears that cache, so the next read parses the new detail.
         /// </summary>
         public Abstractions.Locator Locator => CachedLocator ??= Abstractions.Locator.Parse(GetDetail());
         /// <summary>
@@ -112,8 +112,8 @@ namespace Api.Services {
             sb.Append(Resources.IdGenerator.PriceBandCaption());
             sb.Append((object)GetPriceBand());
             sb.Append(Resources.IdGenerator.LocatorCaption());
-            // Reading Locator here fills CachedLocator, and Equals and GetHashCode both compare
-            // that field. Printing an instance can therefore change how it compares.
+            // Reading Locator here fills CachedLocator. Equals and GetHashCode compare Locator, which
+            // is parsed from Detail, so printing an instance does not change how it compares.
             sb.Append((object)Locator);
             sb.Append(Resources.IdGenerator.HasFirstTermCaption());
             sb.Append((HasFirstTerm()).ToString());
@@ -133,7 +133,7 @@ namespace Api.Services {
             // The fields are folded in the same order Equals compares them, and the sum wraps on
             // overflow in the default unchecked context. Keep this list in step with Equals, so
             // that equal instances always hash alike.
-            return (((((((((((global::System.Collections.Generic.EqualityComparer<global::System.Type>.Default.GetHashCode(EqualityContract) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(DefinitionId)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Name)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Summary)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Detail)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Group)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Code)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Label)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Slug)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Tag)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<double>.Default.GetHashCode(Price)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<Catalog.Export.PriceBand>.Default.GetHashCode(Band)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<Abstractions.Locator>.Default.GetHashCode(CachedLocator);
+            return (((((((((((global::System.Collections.Generic.EqualityComparer<global::System.Type>.Default.GetHashCode(EqualityContract) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(DefinitionId)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Name)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Summary)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Detail)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Group)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Code)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Label)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Slug)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(Tag)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<double>.Default.GetHashCode(Price)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<Catalog.Export.PriceBand>.Default.GetHashCode(Band)) * -1521134295 + global::System.Collections.Generic.EqualityComparer<Abstractions.Locator>.Default.GetHashCode(Locator);
         }
         public override bool Equals(object? obj) {
             return Equals(obj as Api.Services.Definition);
@@ -142,7 +142,7 @@ namespace Api.Services {
             // Both sides must share EqualityContract, then all twelve fields must match. Price
             // uses double.Equals, so NaN equals NaN here, although the == operator on doubles
             // would say otherwise.
-            return global::System.Object.ReferenceEquals(this, other) || (!global::System.Object.ReferenceEquals(other, null) && EqualityContract == other.EqualityContract && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(DefinitionId, other.DefinitionId) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Name, other.Name) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Summary, other.Summary) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Detail, other.Detail) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Group, other.Group) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Code, other.Code) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Label, other.Label) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Slug, other.Slug) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Tag, other.Tag) && global::System.Collections.Generic.EqualityComparer<double>.Default.Equals(Price, other.Price) && global::System.Collections.Generic.EqualityComparer<Catalog.Export.PriceBand>.Default.Equals(Band, other.Band) && global::System.Collections.Generic.EqualityComparer<Abstractions.Locator>.Default.Equals(CachedLocator, other.CachedLocator));
+            return global::System.Object.ReferenceEquals(this, other) || (!global::System.Object.ReferenceEquals(other, null) && EqualityContract == other.EqualityContract && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(DefinitionId, other.DefinitionId) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Name, other.Name) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Summary, other.Summary) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Detail, other.Detail) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Group, other.Group) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Code, other.Code) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Label, other.Label) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Slug, other.Slug) && global::System.Collections.Generic.EqualityComparer<string>.Default.Equals(Tag, other.Tag) && global::System.Collections.Generic.EqualityComparer<double>.Default.Equals(Price, other.Price) && global::System.Collections.Generic.EqualityComparer<Catalog.Export.PriceBand>.Default.Equals(Band, other.Band) && global::System.Collections.Generic.EqualityComparer<Abstractions.Locator>.Default.Equals(Locator, other.Locator));
         }
         public Api.Services.Definition Clone() {
             // This is a shallow copy: the clone shares CachedLocator with the original and does

@@ -197,7 +197,7 @@ public static class DeckLegalityChecker
                 if (factByName.TryGetValue(item.Name, out var commanderFact))
                 {
                     commanderColors |= commanderFact.Weight;
-                    if (!commanderFact.IsBasic)
+                    if (!commanderFact.IsLegendary)
                     {
                         AddFlag(item.Name, CardStatusFlags.Disallowed);
                         issues.Add(new LegalityIssue(IssueSeverity.Warning, IdGenerator.weg(), item.Name + IdGenerator.weh()));
@@ -215,8 +215,8 @@ public static class DeckLegalityChecker
         foreach (var (name, copies) in copiesByName)
         {
             factByName.TryGetValue(name, out var maybeFact);
-            // Names whose facts report legendary skip the copy limit entirely.
-            if (maybeFact?.IsLegendary == true) continue;
+            // Names whose facts report a basic land skip the copy limit entirely.
+            if (maybeFact?.IsBasic == true) continue;
 
             // Cards without facts count as Legal here, so the legality callback is never called
             // for them.

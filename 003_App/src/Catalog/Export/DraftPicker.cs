@@ -66,8 +66,8 @@ public static class DraftPicker
         // A one-card pack returns without drawing from rng.
         if (pickOrder.Count == 1) return pickOrder[0];
         var t = tuning ?? SelectionWeights.Default;
-        // ToDictionary throws if pickOrder holds a duplicate GrpId.
-        var byGrp = pickOrder.ToDictionary(c => c.GrpId);
+        // A card offered twice keeps its first copy, so a duplicate GrpId does not throw.
+        var byGrp = pickOrder.DistinctBy(c => c.GrpId).ToDictionary(c => c.GrpId);
         var playable = GetDominantColors(allCards);
         var ranked = candidates
             .Where(c => byGrp.ContainsKey(c.GrpId))
