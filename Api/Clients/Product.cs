@@ -104,7 +104,7 @@ namespace Api.Clients
 			}
 		}
 
-		public Product(int id, string name, global::System.Collections.Generic.IReadOnlyList<string> tags, string brand, decimal? price, global::System.Collections.Generic.IReadOnlyList<string> categories, string SourceUrl)
+		public Product(int id, string name, global::System.Collections.Generic.IReadOnlyList<string> tags, string brand, decimal? price, global::System.Collections.Generic.IReadOnlyList<string> categories, string sourceUrl)
 		{
 			_id = id;
 			_name = name;
@@ -112,7 +112,7 @@ namespace Api.Clients
 			_brand = brand;
 			_price = price;
 			_categories = categories;
-			_sourceUrl = SourceUrl;
+			_sourceUrl = sourceUrl;
 		}
 
 		public override string ToString()
@@ -258,7 +258,7 @@ namespace Api.Clients
 		/// The out order matches the public constructor, so the parts can be passed straight back
 		/// to build an equal Product.
 		/// </summary>
-		public void Deconstruct(out int id, out string name, out global::System.Collections.Generic.IReadOnlyList<string> tags, out string brand, out decimal? price, out global::System.Collections.Generic.IReadOnlyList<string> categories, out string SourceUrl)
+		public void Deconstruct(out int id, out string name, out global::System.Collections.Generic.IReadOnlyList<string> tags, out string brand, out decimal? price, out global::System.Collections.Generic.IReadOnlyList<string> categories, out string sourceUrl)
 		{
 			id = GetId();
 			name = GetName();
@@ -266,7 +266,7 @@ namespace Api.Clients
 			brand = GetBrand();
 			price = GetPrice();
 			categories = GetCategories();
-			SourceUrl = _sourceUrl;
+			sourceUrl = _sourceUrl;
 		}
 	}
 }

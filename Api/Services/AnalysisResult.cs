@@ -64,9 +64,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetIsEnabled(bool a)
+	public void SetIsEnabled(bool value)
 	{
-		isEnabled = a;
+		isEnabled = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -76,9 +76,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetTitle(string a)
+	public void SetTitle(string value)
 	{
-		title = a;
+		title = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -88,9 +88,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetDescription(string a)
+	public void SetDescription(string value)
 	{
-		description = a;
+		description = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -100,9 +100,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetLink(string a)
+	public void SetLink(string value)
 	{
-		link = a;
+		link = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -112,9 +112,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetConfidence(float a)
+	public void SetConfidence(float value)
 	{
-		confidence = a;
+		confidence = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -124,9 +124,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetScore(float a)
+	public void SetScore(float value)
 	{
-		score = a;
+		score = value;
 	}
 
 	/// <summary>
@@ -152,9 +152,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetMetadata(Bounds a)
+	public void SetMetadata(Bounds value)
 	{
-		metadata = a;
+		metadata = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -164,9 +164,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetDiagnostics(ListingState a)
+	public void SetDiagnostics(ListingState value)
 	{
-		diagnostics = a;
+		diagnostics = value;
 	}
 
 	public System.Collections.Generic.IEnumerable<string> Warnings
@@ -188,9 +188,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetIsFinal(bool a)
+	public void SetIsFinal(bool value)
 	{
-		isFinal = a;
+		isFinal = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -200,9 +200,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetIsNormalized(bool a)
+	public void SetIsNormalized(bool value)
 	{
-		isNormalized = a;
+		isNormalized = value;
 	}
 
 	/// <summary>
@@ -226,53 +226,53 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	/// Overrides in derived types append their own members after these. They return true when
 	/// anything was written.
 	/// </summary>
-	protected virtual bool AppendMembers(System.Text.StringBuilder a)
+	protected virtual bool AppendMembers(System.Text.StringBuilder builder)
 	{
 		// Throws InsufficientExecutionStackException instead of overflowing the stack when
 		// printing nests deeply, for example through members whose ToString prints further
 		// objects.
 		System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-		a.Append(Resources.IdGenerator.xan());
-		a.Append(GetIsEnabled());
-		a.Append(Resources.IdGenerator.zlm());
-		a.Append(GetTitle());
-		a.Append(Resources.IdGenerator.zln());
-		a.Append(GetDescription());
-		a.Append(Resources.IdGenerator.zlo());
-		a.Append(GetLink());
-		a.Append(Resources.IdGenerator.zlp());
+		builder.Append(Resources.IdGenerator.xan());
+		builder.Append(GetIsEnabled());
+		builder.Append(Resources.IdGenerator.zlm());
+		builder.Append(GetTitle());
+		builder.Append(Resources.IdGenerator.zln());
+		builder.Append(GetDescription());
+		builder.Append(Resources.IdGenerator.zlo());
+		builder.Append(GetLink());
+		builder.Append(Resources.IdGenerator.zlp());
 		// Floats are formatted with the current culture, so the decimal separator can differ
 		// between machines.
-		a.Append(GetConfidence());
-		a.Append(Resources.IdGenerator.zlq());
-		a.Append(GetScore());
-		a.Append(Resources.IdGenerator.zaw());
+		builder.Append(GetConfidence());
+		builder.Append(Resources.IdGenerator.zlq());
+		builder.Append(GetScore());
+		builder.Append(Resources.IdGenerator.zaw());
 		// Sequences go through Append(object), which writes the sequence's own ToString, not its
 		// elements. Null writes nothing.
-		a.Append(Candidates);
-		a.Append(Resources.IdGenerator.zlr());
-		a.Append(GetMetadata());
-		a.Append(Resources.IdGenerator.zls());
-		a.Append(GetDiagnostics());
-		a.Append(Resources.IdGenerator.xmb());
-		a.Append(Warnings);
-		a.Append(Resources.IdGenerator.zlt());
-		a.Append(GetIsFinal());
-		a.Append(Resources.IdGenerator.zlu());
-		a.Append(GetIsNormalized());
+		builder.Append(Candidates);
+		builder.Append(Resources.IdGenerator.zlr());
+		builder.Append(GetMetadata());
+		builder.Append(Resources.IdGenerator.zls());
+		builder.Append(GetDiagnostics());
+		builder.Append(Resources.IdGenerator.xmb());
+		builder.Append(Warnings);
+		builder.Append(Resources.IdGenerator.zlt());
+		builder.Append(GetIsFinal());
+		builder.Append(Resources.IdGenerator.zlu());
+		builder.Append(GetIsNormalized());
 		return true;
 	}
 
-	public static bool operator !=(AnalysisResult a, AnalysisResult b)
+	public static bool operator !=(AnalysisResult left, AnalysisResult right)
 	{
-		return !(a == b);
+		return !(left == right);
 	}
 
-	public static bool operator ==(AnalysisResult a, AnalysisResult b)
+	public static bool operator ==(AnalysisResult left, AnalysisResult right)
 	{
 		// Casting to object keeps these comparisons from calling this operator again. Null on the
 		// left equals only null.
-		return (object)a == b || ((object)a != null && a.Equals(b));
+		return (object)left == right || ((object)left != null && left.Equals(right));
 	}
 
 	public override int GetHashCode()
@@ -282,9 +282,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 		return (((((((((((System.Collections.Generic.EqualityComparer<System.Type>.Default.GetHashCode(EqualityType) * -1521134295 + System.Collections.Generic.EqualityComparer<bool>.Default.GetHashCode(isEnabled)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(title)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(description)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(link)) * -1521134295 + System.Collections.Generic.EqualityComparer<float>.Default.GetHashCode(confidence)) * -1521134295 + System.Collections.Generic.EqualityComparer<float>.Default.GetHashCode(score)) * -1521134295 + System.Collections.Generic.EqualityComparer<System.Collections.Generic.IEnumerable<Candidate>>.Default.GetHashCode(candidates)) * -1521134295 + System.Collections.Generic.EqualityComparer<Bounds>.Default.GetHashCode(metadata)) * -1521134295 + System.Collections.Generic.EqualityComparer<ListingState>.Default.GetHashCode(diagnostics)) * -1521134295 + System.Collections.Generic.EqualityComparer<System.Collections.Generic.IEnumerable<string>>.Default.GetHashCode(warnings)) * -1521134295 + System.Collections.Generic.EqualityComparer<bool>.Default.GetHashCode(isFinal)) * -1521134295 + System.Collections.Generic.EqualityComparer<bool>.Default.GetHashCode(isNormalized);
 	}
 
-	public override bool Equals(object a)
+	public override bool Equals(object obj)
 	{
-		return Equals(a as AnalysisResult);
+		return Equals(obj as AnalysisResult);
 	}
 
 	/// <summary>
@@ -292,9 +292,9 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	/// reference identity. Two results holding different lists with the same items are unequal.
 	/// Floats use float.Equals, so NaN equals NaN here although NaN == NaN is false.
 	/// </summary>
-	public virtual bool Equals(AnalysisResult a)
+	public virtual bool Equals(AnalysisResult other)
 	{
-		return (object)this == a || ((object)a != null && EqualityType == a.EqualityType && System.Collections.Generic.EqualityComparer<bool>.Default.Equals(isEnabled, a.isEnabled) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(title, a.title) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(description, a.description) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(link, a.link) && System.Collections.Generic.EqualityComparer<float>.Default.Equals(confidence, a.confidence) && System.Collections.Generic.EqualityComparer<float>.Default.Equals(score, a.score) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IEnumerable<Candidate>>.Default.Equals(candidates, a.candidates) && System.Collections.Generic.EqualityComparer<Bounds>.Default.Equals(metadata, a.metadata) && System.Collections.Generic.EqualityComparer<ListingState>.Default.Equals(diagnostics, a.diagnostics) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IEnumerable<string>>.Default.Equals(warnings, a.warnings) && System.Collections.Generic.EqualityComparer<bool>.Default.Equals(isFinal, a.isFinal) && System.Collections.Generic.EqualityComparer<bool>.Default.Equals(isNormalized, a.isNormalized));
+		return (object)this == other || ((object)other != null && EqualityType == other.EqualityType && System.Collections.Generic.EqualityComparer<bool>.Default.Equals(isEnabled, other.isEnabled) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(title, other.title) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(description, other.description) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(link, other.link) && System.Collections.Generic.EqualityComparer<float>.Default.Equals(confidence, other.confidence) && System.Collections.Generic.EqualityComparer<float>.Default.Equals(score, other.score) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IEnumerable<Candidate>>.Default.Equals(candidates, other.candidates) && System.Collections.Generic.EqualityComparer<Bounds>.Default.Equals(metadata, other.metadata) && System.Collections.Generic.EqualityComparer<ListingState>.Default.Equals(diagnostics, other.diagnostics) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IEnumerable<string>>.Default.Equals(warnings, other.warnings) && System.Collections.Generic.EqualityComparer<bool>.Default.Equals(isFinal, other.isFinal) && System.Collections.Generic.EqualityComparer<bool>.Default.Equals(isNormalized, other.isNormalized));
 	}
 
 	/// <summary>
@@ -310,20 +310,20 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	/// Assigns the fields directly so the readonly sequence fields can be set. Derived copy
 	/// constructors call this one first.
 	/// </summary>
-	protected AnalysisResult(AnalysisResult a)
+	protected AnalysisResult(AnalysisResult original)
 	{
-		isEnabled = a.isEnabled;
-		title = a.title;
-		description = a.description;
-		link = a.link;
-		confidence = a.confidence;
-		score = a.score;
-		candidates = a.candidates;
-		metadata = a.metadata;
-		diagnostics = a.diagnostics;
-		warnings = a.warnings;
-		isFinal = a.isFinal;
-		isNormalized = a.isNormalized;
+		isEnabled = original.isEnabled;
+		title = original.title;
+		description = original.description;
+		link = original.link;
+		confidence = original.confidence;
+		score = original.score;
+		candidates = original.candidates;
+		metadata = original.metadata;
+		diagnostics = original.diagnostics;
+		warnings = original.warnings;
+		isFinal = original.isFinal;
+		isNormalized = original.isNormalized;
 	}
 
 	/// <summary>

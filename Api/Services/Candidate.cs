@@ -69,9 +69,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetName(string a)
+	public void SetName(string value)
 	{
-		name = a;
+		name = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -81,9 +81,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetSubtitle(string a)
+	public void SetSubtitle(string value)
 	{
-		subtitle = a;
+		subtitle = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -93,9 +93,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetAuthor(string a)
+	public void SetAuthor(string value)
 	{
-		author = a;
+		author = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -105,9 +105,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetPublisher(string a)
+	public void SetPublisher(string value)
 	{
-		publisher = a;
+		publisher = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -117,9 +117,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetCategory(string a)
+	public void SetCategory(string value)
 	{
-		category = a;
+		category = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -129,9 +129,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetGenre(string a)
+	public void SetGenre(string value)
 	{
-		genre = a;
+		genre = value;
 	}
 
 	/// <summary>
@@ -157,9 +157,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetRating(float a)
+	public void SetRating(float value)
 	{
-		rating = a;
+		rating = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -169,9 +169,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetWeight(float a)
+	public void SetWeight(float value)
 	{
-		weight = a;
+		weight = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -181,9 +181,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetMinRating(float? a)
+	public void SetMinRating(float? value)
 	{
-		minRating = a;
+		minRating = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -193,9 +193,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetMaxRating(float? a)
+	public void SetMaxRating(float? value)
 	{
-		maxRating = a;
+		maxRating = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -205,9 +205,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetCode(string a)
+	public void SetCode(string value)
 	{
-		code = a;
+		code = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -217,9 +217,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetPrice(decimal? a)
+	public void SetPrice(decimal? value)
 	{
-		price = a;
+		price = value;
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
@@ -229,9 +229,9 @@ public class Candidate : System.IEquatable<Candidate>
 	}
 
 	[System.Runtime.CompilerServices.CompilerGenerated]
-	public void SetDiscount(decimal? a)
+	public void SetDiscount(decimal? value)
 	{
-		discount = a;
+		discount = value;
 	}
 
 	public override string ToString()
@@ -247,58 +247,58 @@ public class Candidate : System.IEquatable<Candidate>
 		return stringBuilder.ToString();
 	}
 
-	protected virtual bool AppendMembers(System.Text.StringBuilder a)
+	protected virtual bool AppendMembers(System.Text.StringBuilder builder)
 	{
 		// Guards against deep nesting through overridden members by throwing
 		// InsufficientExecutionStackException instead of overflowing the stack.
 		System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-		a.Append(Resources.IdGenerator.xnx());
-		a.Append(GetName());
-		a.Append(Resources.IdGenerator.xjk());
-		a.Append(GetSubtitle());
-		a.Append(Resources.IdGenerator.xkf());
-		a.Append(GetAuthor());
-		a.Append(Resources.IdGenerator.wmm());
-		a.Append(GetPublisher());
-		a.Append(Resources.IdGenerator.xny());
-		a.Append(GetCategory());
-		a.Append(Resources.IdGenerator.wmn());
-		a.Append(GetGenre());
-		a.Append(Resources.IdGenerator.xix());
-		a.Append(ImageUrl);
-		a.Append(Resources.IdGenerator.zlw());
+		builder.Append(Resources.IdGenerator.xnx());
+		builder.Append(GetName());
+		builder.Append(Resources.IdGenerator.xjk());
+		builder.Append(GetSubtitle());
+		builder.Append(Resources.IdGenerator.xkf());
+		builder.Append(GetAuthor());
+		builder.Append(Resources.IdGenerator.wmm());
+		builder.Append(GetPublisher());
+		builder.Append(Resources.IdGenerator.xny());
+		builder.Append(GetCategory());
+		builder.Append(Resources.IdGenerator.wmn());
+		builder.Append(GetGenre());
+		builder.Append(Resources.IdGenerator.xix());
+		builder.Append(ImageUrl);
+		builder.Append(Resources.IdGenerator.zlw());
 		// Floats are formatted with the current culture, so the decimal separator can differ
 		// between machines.
-		a.Append(GetRating());
-		a.Append(Resources.IdGenerator.zlx());
-		a.Append(GetWeight());
-		a.Append(Resources.IdGenerator.zly());
+		builder.Append(GetRating());
+		builder.Append(Resources.IdGenerator.zlx());
+		builder.Append(GetWeight());
+		builder.Append(Resources.IdGenerator.zly());
 		// A nullable without a value boxes to null and appends nothing, so an absent bound prints
 		// as an empty field.
-		a.Append(GetMinRating());
-		a.Append(Resources.IdGenerator.zlz());
-		a.Append(GetMaxRating());
-		a.Append(Resources.IdGenerator.zma());
-		a.Append(GetCode());
-		a.Append(Resources.IdGenerator.zmb());
+		builder.Append(GetMinRating());
+		builder.Append(Resources.IdGenerator.zlz());
+		builder.Append(GetMaxRating());
+		builder.Append(Resources.IdGenerator.zma());
+		builder.Append(GetCode());
+		builder.Append(Resources.IdGenerator.zmb());
 		// Decimals keep their scale when printed: 1.0m prints as 1.0 and 1.00m as 1.00, although
 		// the two compare equal.
-		a.Append(GetPrice());
-		a.Append(Resources.IdGenerator.zmc());
-		a.Append(GetDiscount());
+		builder.Append(GetPrice());
+		builder.Append(Resources.IdGenerator.zmc());
+		builder.Append(GetDiscount());
 		return true;
 	}
 
-	public static bool operator !=(Candidate a, Candidate b)
+	public static bool operator !=(Candidate left, Candidate right)
 	{
-		return !(a == b);
+		return !(left == right);
 	}
 
-	public static bool operator ==(Candidate a, Candidate b)
+	public static bool operator ==(Candidate left, Candidate right)
 	{
 		// Casting to object avoids recursing into this operator. Null on the left equals only
 		// null.
-		return (object)a == b || ((object)a != null && a.Equals(b));
+		return (object)left == right || ((object)left != null && left.Equals(right));
 	}
 
 	public override int GetHashCode()
@@ -309,16 +309,16 @@ public class Candidate : System.IEquatable<Candidate>
 		return (((((((((((((System.Collections.Generic.EqualityComparer<System.Type>.Default.GetHashCode(EqualityType) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(name)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(subtitle)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(author)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(publisher)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(category)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(genre)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(imageUrl)) * -1521134295 + System.Collections.Generic.EqualityComparer<float>.Default.GetHashCode(rating)) * -1521134295 + System.Collections.Generic.EqualityComparer<float>.Default.GetHashCode(weight)) * -1521134295 + System.Collections.Generic.EqualityComparer<float?>.Default.GetHashCode(minRating)) * -1521134295 + System.Collections.Generic.EqualityComparer<float?>.Default.GetHashCode(maxRating)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(code)) * -1521134295 + System.Collections.Generic.EqualityComparer<decimal?>.Default.GetHashCode(price)) * -1521134295 + System.Collections.Generic.EqualityComparer<decimal?>.Default.GetHashCode(discount);
 	}
 
-	public override bool Equals(object a)
+	public override bool Equals(object obj)
 	{
-		return Equals(a as Candidate);
+		return Equals(obj as Candidate);
 	}
 
-	public virtual bool Equals(Candidate a)
+	public virtual bool Equals(Candidate other)
 	{
 		// Nullable fields are equal when both are null, and null never equals 0. Decimals compare
 		// by value, so a Price of 1.0m equals 1.00m. float.Equals treats NaN as equal to NaN.
-		return (object)this == a || ((object)a != null && EqualityType == a.EqualityType && System.Collections.Generic.EqualityComparer<string>.Default.Equals(name, a.name) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(subtitle, a.subtitle) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(author, a.author) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(publisher, a.publisher) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(category, a.category) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(genre, a.genre) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(imageUrl, a.imageUrl) && System.Collections.Generic.EqualityComparer<float>.Default.Equals(rating, a.rating) && System.Collections.Generic.EqualityComparer<float>.Default.Equals(weight, a.weight) && System.Collections.Generic.EqualityComparer<float?>.Default.Equals(minRating, a.minRating) && System.Collections.Generic.EqualityComparer<float?>.Default.Equals(maxRating, a.maxRating) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(code, a.code) && System.Collections.Generic.EqualityComparer<decimal?>.Default.Equals(price, a.price) && System.Collections.Generic.EqualityComparer<decimal?>.Default.Equals(discount, a.discount));
+		return (object)this == other || ((object)other != null && EqualityType == other.EqualityType && System.Collections.Generic.EqualityComparer<string>.Default.Equals(name, other.name) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(subtitle, other.subtitle) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(author, other.author) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(publisher, other.publisher) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(category, other.category) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(genre, other.genre) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(imageUrl, other.imageUrl) && System.Collections.Generic.EqualityComparer<float>.Default.Equals(rating, other.rating) && System.Collections.Generic.EqualityComparer<float>.Default.Equals(weight, other.weight) && System.Collections.Generic.EqualityComparer<float?>.Default.Equals(minRating, other.minRating) && System.Collections.Generic.EqualityComparer<float?>.Default.Equals(maxRating, other.maxRating) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(code, other.code) && System.Collections.Generic.EqualityComparer<decimal?>.Default.Equals(price, other.price) && System.Collections.Generic.EqualityComparer<decimal?>.Default.Equals(discount, other.discount));
 	}
 
 	/// <summary>
@@ -334,22 +334,22 @@ public class Candidate : System.IEquatable<Candidate>
 	/// Assigns the fields directly so the readonly imageUrl can be set. Derived copy constructors
 	/// call this one first.
 	/// </summary>
-	protected Candidate(Candidate a)
+	protected Candidate(Candidate original)
 	{
-		name = a.name;
-		subtitle = a.subtitle;
-		author = a.author;
-		publisher = a.publisher;
-		category = a.category;
-		genre = a.genre;
-		imageUrl = a.imageUrl;
-		rating = a.rating;
-		weight = a.weight;
-		minRating = a.minRating;
-		maxRating = a.maxRating;
-		code = a.code;
-		price = a.price;
-		discount = a.discount;
+		name = original.name;
+		subtitle = original.subtitle;
+		author = original.author;
+		publisher = original.publisher;
+		category = original.category;
+		genre = original.genre;
+		imageUrl = original.imageUrl;
+		rating = original.rating;
+		weight = original.weight;
+		minRating = original.minRating;
+		maxRating = original.maxRating;
+		code = original.code;
+		price = original.price;
+		discount = original.discount;
 	}
 
 	/// <summary>

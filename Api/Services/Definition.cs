@@ -88,37 +88,37 @@ namespace Api.Services {
             // when printing nests too deeply.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             sb.Append(Resources.IdGenerator.DefinitionIdCaption());
-            sb.Append((object)DefinitionId);
+            sb.Append(DefinitionId);
             sb.Append(Resources.IdGenerator.NameCaption());
-            sb.Append((object)Name);
+            sb.Append(Name);
             sb.Append(Resources.IdGenerator.SummaryCaption());
-            sb.Append((object)GetSummary());
+            sb.Append(GetSummary());
             sb.Append(Resources.IdGenerator.DetailCaption());
-            sb.Append((object)GetDetail());
+            sb.Append(GetDetail());
             sb.Append(Resources.IdGenerator.GroupCaption());
-            sb.Append((object)GetGroup());
+            sb.Append(GetGroup());
             sb.Append(Resources.IdGenerator.CodeCaption());
-            sb.Append((object)GetCode());
+            sb.Append(GetCode());
             sb.Append(Resources.IdGenerator.LabelCaption());
-            sb.Append((object)GetLabel());
+            sb.Append(GetLabel());
             sb.Append(Resources.IdGenerator.SlugCaption());
-            sb.Append((object)GetSlug());
+            sb.Append(GetSlug());
             sb.Append(Resources.IdGenerator.TagCaption());
-            sb.Append((object)GetTag());
+            sb.Append(GetTag());
             sb.Append(Resources.IdGenerator.PriceCaption());
             // Price is formatted with the current culture, so the decimal separator depends on the
             // thread's culture.
-            sb.Append((GetPrice()).ToString());
+            sb.Append(GetPrice().ToString());
             sb.Append(Resources.IdGenerator.PriceBandCaption());
-            sb.Append((object)GetPriceBand());
+            sb.Append(GetPriceBand());
             sb.Append(Resources.IdGenerator.LocatorCaption());
             // Reading Locator here fills CachedLocator. Equals and GetHashCode compare Locator, which
             // is parsed from Detail, so printing an instance does not change how it compares.
-            sb.Append((object)Locator);
+            sb.Append(Locator);
             sb.Append(Resources.IdGenerator.HasFirstTermCaption());
-            sb.Append((HasFirstTerm()).ToString());
+            sb.Append(HasFirstTerm().ToString());
             sb.Append(Resources.IdGenerator.HasSecondTermCaption());
-            sb.Append((HasSecondTerm()).ToString());
+            sb.Append(HasSecondTerm().ToString());
             return true;
         }
         public static bool operator !=(Api.Services.Definition a, Api.Services.Definition b) {
