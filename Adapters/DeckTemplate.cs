@@ -53,9 +53,9 @@ public sealed class DeckTemplate : IEquatable<DeckTemplate>
     public void SetCards(IReadOnlyList<DeckCardEntry> cards) => _cards = cards;
 
     /// <summary>
-    /// Returns the deck fingerprint, not a listing of the cards.
+    /// Returns the deck fingerprint.
     /// </summary>
-    public string GetCardsText() => DeckFingerprinter.ComputeDeckHash(GetCards());
+    public string GetDeckHash() => DeckFingerprinter.ComputeDeckHash(GetCards());
 
     /// <summary>
     /// Every zone other than Sideboard counts as main deck, so the two counts always sum to the
@@ -70,8 +70,7 @@ public sealed class DeckTemplate : IEquatable<DeckTemplate>
         var sb = new StringBuilder();
         sb.Append(StringTable.GetString441());
         sb.Append(StringTable.GetString50());
-        var any = this.PrintMembers(sb);
-        if (any) sb.Append(' ');
+        if (PrintMembers(sb)) sb.Append(' ');
         sb.Append('}');
         return sb.ToString();
     }
@@ -83,15 +82,15 @@ public sealed class DeckTemplate : IEquatable<DeckTemplate>
         RuntimeHelpers.EnsureSufficientExecutionStack();
 
         sb.Append(StringTable.GetString310());
-        sb.Append((object)Name);
+        sb.Append(Name);
         sb.Append(StringTable.GetString101());
         sb.Append(GetFormat().ToString());
         sb.Append(StringTable.GetString442());
         sb.Append(GetPlatform().ToString());
         sb.Append(StringTable.GetString103());
-        sb.Append((object)GetCards());
+        sb.Append(GetCards());
         sb.Append(StringTable.GetString443());
-        sb.Append((object)GetCardsText());
+        sb.Append(GetDeckHash());
         sb.Append(StringTable.GetString418());
         sb.Append(MainDeckCount().ToString());
         sb.Append(StringTable.GetString284());

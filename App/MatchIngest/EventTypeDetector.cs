@@ -17,24 +17,23 @@ public static class EventTypeDetector
         if (string.IsNullOrWhiteSpace(description))
             return EventType.Unknown;
 
-        var d = description;
         // "Sealed" is checked before "Limited", so a description that contains both is classed as
         // Sealed.
-        if (d.Contains("Sealed", StringComparison.OrdinalIgnoreCase))
+        if (description.Contains("Sealed", StringComparison.OrdinalIgnoreCase))
             return EventType.Sealed;
-        if (d.Contains("Limited", StringComparison.OrdinalIgnoreCase))
+        if (description.Contains("Limited", StringComparison.OrdinalIgnoreCase))
             return EventType.Limited;
-        if (d.Contains("Vintage", StringComparison.OrdinalIgnoreCase))
+        if (description.Contains("Vintage", StringComparison.OrdinalIgnoreCase))
             return EventType.Vintage;
-        if (d.Contains("Legacy", StringComparison.OrdinalIgnoreCase))
+        if (description.Contains("Legacy", StringComparison.OrdinalIgnoreCase))
             return EventType.Legacy;
-        if (d.Contains("Pauper", StringComparison.OrdinalIgnoreCase))
+        if (description.Contains("Pauper", StringComparison.OrdinalIgnoreCase))
             return EventType.Pauper;
-        if (d.Contains("Premodern", StringComparison.OrdinalIgnoreCase))
+        if (description.Contains("Premodern", StringComparison.OrdinalIgnoreCase))
             return EventType.Premodern;        // before "Modern" (substring) so it isn't swallowed
         // This check stays after "Premodern", because "Premodern" contains "Modern" and would
         // otherwise come back as Modern.
-        if (d.Contains("Modern", StringComparison.OrdinalIgnoreCase))
+        if (description.Contains("Modern", StringComparison.OrdinalIgnoreCase))
             return EventType.Modern;
 
         return EventType.Unknown;

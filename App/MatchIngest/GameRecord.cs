@@ -117,8 +117,8 @@ namespace App.MatchIngest
             builder.Append(App.StringTable.GetString398());
             builder.Append(GetPlayerTwoLife().ToString());
             builder.Append(App.StringTable.GetString399());
-            // The cast selects Append(object), which writes nothing for null notes.
-            builder.Append((object)GetNotes());
+            // Null notes write nothing.
+            builder.Append(GetNotes());
             builder.Append(App.StringTable.GetString372());
             builder.Append(GetTurns().ToString());
             builder.Append(App.StringTable.GetString400());

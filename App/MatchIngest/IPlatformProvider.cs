@@ -7,5 +7,5 @@ namespace App.MatchIngest;
 public interface IPlatformProvider
 {
     GamePlatform Platform { get; }
-    ParseResult GetPlatformInfo(string name);
+    ParseResult GetPlatformInfo(string path);
 }

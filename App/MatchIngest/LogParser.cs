@@ -10,7 +10,7 @@ public static partial class LogParser {
     /// </summary>
     private static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
 
-    private static readonly string[] Output = [
+    private static readonly string[] PromptDelimiters = [
         StringTable.GetString348(),
         StringTable.GetString349(),
         StringTable.GetString350(),
@@ -76,7 +76,6 @@ public static partial class LogParser {
     /// </summary>
     public static ParsedGame ParseFile(string path) {
         byte[] buffer;
-        string value;
 
         try {
             using FileStream stream = new(path, FileMode.Open, FileAccess.Read, FileShare.Read | FileShare.Write | FileShare.Delete);
@@ -89,8 +88,7 @@ public static partial class LogParser {
             return new ParsedGame();
         }
 
-        value = ExtractGameIdFromFilename(path);
-        return Parse(buffer, value);
+        return Parse(buffer, ExtractGameIdFromFilename(path));
     }
 
     /// <summary>
@@ -119,8 +117,8 @@ public static partial class LogParser {
                     turnTagPending = false;
                 }
 
-                // Players are collected only from PlayLand lines, without case-sensitive
-                // duplicates. The first spelling seen is kept.
+                // Players are collected only from PlayLand lines, without duplicates
+                // that differ only in case. The first spelling seen is kept.
                 if (player is not null && !players.Contains(player, StringComparer.OrdinalIgnoreCase))
                     players.Add(player);
             } else if (messageType == ErrorCode.TurnNumberTag) {
@@ -265,7 +263,7 @@ public static partial class LogParser {
 
     /// <summary>
     /// A delimiter at index 0 is ignored. The earliest delimiter after that wins regardless of its
-    /// order in Output. The trimmed name must be 1 to 39 characters long.
+    /// order in PromptDelimiters. The trimmed name must be 1 to 39 characters long.
     /// </summary>
     private static string? NameFromPromptContext(string text) {
         if (text.StartsWith(StringTable.GetString40(), StringComparison.Ordinal))
@@ -273,7 +271,7 @@ public static partial class LogParser {
 
         int splitAt = -1;
 
-        foreach (string delimiter in Output) {
+        foreach (string delimiter in PromptDelimiters) {
             int index = text.IndexOf(delimiter, StringComparison.Ordinal);
 
             if (index > 0 && (splitAt < 0 || index < splitAt))

@@ -54,8 +54,8 @@ public static class MatchIngestBuilder
         // The log's player list has to include the local player once it has two or more entries. A
         // shorter list is let through, because a missing name can't be told apart from one that
         // wasn't logged.
-        if (log.GameNumbers.Count >= 2
-            && !log.GameNumbers.Any(n => string.Equals(n, meUserId, StringComparison.OrdinalIgnoreCase)))
+        if (log.Players.Count >= 2
+            && !log.Players.Any(n => string.Equals(n, meUserId, StringComparison.OrdinalIgnoreCase)))
             return null;
 
         bool completed = log.Entries.Any(e =>
@@ -202,7 +202,7 @@ public static class MatchIngestBuilder
     /// </summary>
     private static List<GameEventIngestDto> SequencePlay(
         IReadOnlyList<(LogEntry Entry, int Index)> indexed,
-        string k,
+        string meUserId,
         IReadOnlyList<LifeSnapshot>? life)
     {
         var events = new List<GameEventIngestDto>();
@@ -229,7 +229,7 @@ public static class MatchIngestBuilder
             EmitLifeUpTo(index);
 
             bool? mine = m.Player is not null
-                ? string.Equals(m.Player, k, StringComparison.OrdinalIgnoreCase)
+                ? string.Equals(m.Player, meUserId, StringComparison.OrdinalIgnoreCase)
                 : null;
             var who = Truncate(Formatter.GetActor(m.Message));
             var target = m.Cards.Count > 0 ? m.Cards[0].CardName : null;
@@ -299,12 +299,11 @@ public static class MatchIngestBuilder
                     events.Add(new GameEventIngestDto(eventIndex++, currentTurn, StringTable.GetString270(), true, null, null, null, l.Life, null));
                     lastMyLife = l.Life;
                 }
-                // Despite its name, Turn carries the opponent's total here and is sent with mine =
-                // false; Life is the local player's total.
-                if (l.Turn != lastOpponentLife)
+                // OpponentLife is sent with mine = false; Life is the local player's total.
+                if (l.OpponentLife != lastOpponentLife)
                 {
-                    events.Add(new GameEventIngestDto(eventIndex++, currentTurn, StringTable.GetString270(), false, null, null, null, l.Turn, null));
-                    lastOpponentLife = l.Turn;
+                    events.Add(new GameEventIngestDto(eventIndex++, currentTurn, StringTable.GetString270(), false, null, null, null, l.OpponentLife, null));
+                    lastOpponentLife = l.OpponentLife;
                 }
             }
         }
@@ -393,6 +392,6 @@ public static class MatchIngestBuilder
     public sealed record LifeSnapshot(
         int Index,
         int Life,
-        int Turn
+        int OpponentLife
     );
 }

@@ -11,7 +11,7 @@ public sealed class MatchLog
     /// <summary>
     /// The players' names, in the order the log lists them.
     /// </summary>
-    public IReadOnlyList<string> GameNumbers { get; init; } = Array.Empty<string>();
+    public IReadOnlyList<string> Players { get; init; } = Array.Empty<string>();
 
     public string MatchId { get; init; } = string.Empty;
 
@@ -21,7 +21,7 @@ public sealed class MatchLog
     /// </summary>
     public string TeamOf(string player)
     {
-        int seat = GameNumbers.ToList().FindIndex(name => string.Equals(name, player, StringComparison.OrdinalIgnoreCase));
+        int seat = Players.ToList().FindIndex(name => string.Equals(name, player, StringComparison.OrdinalIgnoreCase));
         return (seat + 1).ToString();
     }
 }

@@ -17,7 +17,7 @@ public static partial class MatchLogParser
 {
     // Match winner line. Group "who" is the winner name.
     [GeneratedRegex(@"^(?<who>.+?)\s+wins the match!", RegexOptions.IgnoreCase)]
-    private static partial Regex PerGameWinnerRegex();
+    private static partial Regex MatchWinnerRegex();
 
     // "Match n:" marker; the game record line that follows is keyed by n.
     [GeneratedRegex(@"^Match\s+(?<n>\d+)\s*:", RegexOptions.IgnoreCase)]
@@ -60,7 +60,7 @@ public static partial class MatchLogParser
             // ignored.
             if (recordWinner == null)
             {
-                var pg = PerGameWinnerRegex().Match(line);
+                var pg = MatchWinnerRegex().Match(line);
                 if (pg.Success)
                     recordWinner = pg.Groups["who"].Value.Trim();
             }

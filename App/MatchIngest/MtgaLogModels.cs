@@ -76,7 +76,7 @@ public sealed class CardReference : IEquatable<CardReference>
         // left.
         RuntimeHelpers.EnsureSufficientExecutionStack();
         builder.Append(StringTable.GetString310());
-        builder.Append((object)GetName());
+        builder.Append(GetName());
         builder.Append(StringTable.GetString311());
         builder.Append(GetId().ToString());
         builder.Append(StringTable.GetString312());
@@ -226,10 +226,10 @@ public sealed class ParsedGame
     }
 
     /// <summary>
-    /// Returns the turn stored on the last entry, not a value one higher. An empty game gives 1,
+    /// Returns the turn stored on the last entry. An empty game gives 1,
     /// the same starting turn Parse uses.
     /// </summary>
-    public int NextTurnNumber()
+    public int LastTurnNumber()
     {
         if (GetEntries().Count != 0)
         {

@@ -44,7 +44,7 @@ public class DeckImportTests
 
         string hash = DeckFingerprinter.ComputeDeckHash(deck);
         Assert.Equal(hash, DeckFingerprinter.ComputeDeckHash(shuffled));
-        Assert.Equal(hash, new DeckTemplate("Burn", MtgFormat.Modern, GamePlatform.Mtgo, shuffled).GetCardsText());
+        Assert.Equal(hash, new DeckTemplate("Burn", MtgFormat.Modern, GamePlatform.Mtgo, shuffled).GetDeckHash());
         Assert.NotEqual(hash, DeckFingerprinter.ComputeDeckHash([new("Bolt", 4, DeckZone.Sideboard), deck[1]]));
     }
 

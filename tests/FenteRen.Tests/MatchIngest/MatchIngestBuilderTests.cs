@@ -19,7 +19,7 @@ public class MatchIngestBuilderTests
 
     private static MatchLog Log(bool completed, params string[] players) => new()
     {
-        GameNumbers = players,
+        Players = players,
         MatchId = "m1",
         Entries =
         [
