@@ -8,11 +8,11 @@ public sealed record ScoreProfile(double Sample,
     double Real,
     double Overlap = 0,
     double Priors = 0,
-    double Axis9 = 0,
+    double Intercept = 0,
     bool Enabled = false)
 {
     /// <summary>
-    /// Only the six named weights are set; Overlap, Priors and Axis9 stay 0 and Enabled stays
+    /// Only the six named weights are set; Overlap, Priors and Intercept stay 0 and Enabled stays
     /// false.
     /// </summary>
     public static readonly ScoreProfile Baseline = new(1.4, 3.0, 1.7, 0.7, 0.6, 0.9);
@@ -29,6 +29,6 @@ public sealed record ScoreProfile(double Sample,
                Real is >= 0 and <= 10 &&
                Overlap is >= -10 and <= 10 &&
                Priors is >= -10 and <= 10 &&
-               Axis9 is >= -2 and <= 2;
+               Intercept is >= -2 and <= 2;
     }
 }

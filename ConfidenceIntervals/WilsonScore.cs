@@ -51,13 +51,13 @@ public static class WilsonScore
         return total <= 0 ? 0 : successes / (double)total;
     }
 
-    public static double Clamp01(double percentage)
+    public static double Clamp01(double proportion)
     {
-        return percentage switch
+        return proportion switch
         {
             < 0.0 => 0.0,
             > 1.0 => 1.0,
-            _ => percentage
+            _ => proportion
         };
     }
 }

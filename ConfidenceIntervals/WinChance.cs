@@ -112,7 +112,7 @@ public static class WinChance
     {
         double gap = factors.Sum(static factor =>
         {
-            return factor.Value2;
+            return factor.Value;
         });
 
         if (!CurrentPolicy.Enabled)
@@ -122,12 +122,12 @@ public static class WinChance
             return Math.Clamp(50d + gap, 3d, 97d);
         }
 
-        // The logistic path centres on Axis9, and every 25 points of summed gap adds 1 to the
-        // logit. With Axis9 at 0 and a gap of 25, the result is about 73.1%. The logit is held to
+        // The logistic path centres on Intercept, and every 25 points of summed gap adds 1 to the
+        // logit. With Intercept at 0 and a gap of 25, the result is about 73.1%. The logit is held to
         // ±30 so Math.Exp stays finite. An empty factor list gives a gap of 0: 50 on the linear
-        // path, the sigmoid of Axis9 on the other.
+        // path, the sigmoid of Intercept on the other.
         double logit =
-            CurrentPolicy.Axis9 +
+            CurrentPolicy.Intercept +
             (gap / 25d);
         double raw =
             (1d / (1d + Math.Exp(-Math.Clamp(logit, -30d, 30d)))) * 100d;
@@ -147,7 +147,7 @@ public static class WinChance
         int costGap = state.Cost - state.Power;
         double costPoints = cal
             ? costGap * CostGapWeight
-            : Math.Clamp(costGap * CostGapWeight, -28d, 28d);
+            : Math.Clamp(costGap * CostGapWeight, -MaxSwing, MaxSwing);
         // This factor is always added, even when the gap is 0.
         factors.Add(new LabeledValue(
             "core/deck",
@@ -164,7 +164,7 @@ public static class WinChance
             factors.Add(new LabeledValue(
                 "style/speed",
                 toughnessGap > 0 ? StringDecoder.DecodedString140() : StringDecoder.DecodedString139(),
-                cal ? toughnessPoints : Math.Clamp(toughnessPoints, -13d, 13d)));
+                cal ? toughnessPoints : Math.Clamp(toughnessPoints, -MidSwing, MidSwing)));
         }
 
         double structural =
@@ -172,7 +172,7 @@ public static class WinChance
             (state.Life - state.Shield) * LifeWeight +
             (state.Rank - state.Speed) * RankWeight +
             (state.ManaPool - state.ManaSpent) * ManaPoolWeight;
-        double structuralPoints = cal ? structural : Math.Clamp(structural, -30d, 30d);
+        double structuralPoints = cal ? structural : Math.Clamp(structural, -CapSwing, CapSwing);
 
         if (cal && (BoardWeight != 0d || GraveyardWeight != 0d))
         {
@@ -217,7 +217,7 @@ public static class WinChance
             sidePoints = Math.Clamp(sideGap * sideScale, -16d, 16d);
         }
 
-        (double structuralShare, double overflow) = Logistic.Squash(structuralPoints, sidePoints, 34d);
+        (double structuralShare, double overflow) = Logistic.Squash(structuralPoints, sidePoints, SigmoidScale);
         factors.Add(new LabeledValue(
             StringDecoder.DecodedString147(),
             structural >= 0d ? StringDecoder.DecodedString149() : StringDecoder.DecodedString148(),
@@ -233,7 +233,7 @@ public static class WinChance
             factors.Add(new LabeledValue(
                 StringDecoder.DecodedString150(),
                 depthPoints >= 0d ? StringDecoder.DecodedString152() : StringDecoder.DecodedString151(),
-                Math.Clamp(depthPoints, -22d, 22d)));
+                Math.Clamp(depthPoints, -LongSwing, LongSwing)));
         }
 
         double seedPoints = Logistic.Squash(profile.Seed, profile.Rank, state.Kills);
@@ -250,7 +250,7 @@ public static class WinChance
             factors.Add(new LabeledValue(
                 StringDecoder.DecodedString155(),
                 lower >= upper ? StringDecoder.DecodedString157() : StringDecoder.DecodedString156(),
-                Math.Clamp((lower - upper) * 1d, -12d, 12d)));
+                Math.Clamp(lower - upper, -HalfSwing, HalfSwing)));
         }
 
         if (overflow != 0d)
@@ -302,7 +302,7 @@ public static class WinChance
             factors.Add(new LabeledValue(
                 StringDecoder.DecodedString169(),
                 state.IsFirstTurn ? StringDecoder.DecodedString171() : StringDecoder.DecodedString170(),
-                state.IsFirstTurn ? 5d : -5d));
+                state.IsFirstTurn ? FivePoints : -FivePoints));
         }
 
         if (state.Stage == default && state.Kills >= 4 && state.Priority > 0)
@@ -325,15 +325,15 @@ public static class WinChance
                 StringDecoder.DecodedString175(),
                 profile.Caption,
                 profile.Offset));
-            // Once the offset factor is in, the first factor whose Label2 matches this string has
+            // Once the offset factor is in, the first factor whose Label matches this string has
             // its value halved. The entry is replaced by a copy made with `with`.
             int swingIndex = factors.FindIndex(static factor =>
             {
-                return factor.Label2 == StringDecoder.DecodedString155();
+                return factor.Label == StringDecoder.DecodedString155();
             });
             if (swingIndex >= 0)
             {
-                factors[swingIndex] = factors[swingIndex] with { Value2 = factors[swingIndex].Value2 * 0.5 };
+                factors[swingIndex] = factors[swingIndex] with { Value = factors[swingIndex].Value * 0.5 };
             }
         }
 

@@ -18,7 +18,7 @@ public class WinChanceTests : IDisposable
         => WinChance.BuildFactors(state, side ?? new Side(0, 0, true), profile ?? new Profile());
 
     private static double? Find(List<LabeledValue> factors, string label)
-        => factors.Where(f => f.Label2 == label).Select(f => (double?)f.Value2).FirstOrDefault();
+        => factors.Where(f => f.Label == label).Select(f => (double?)f.Value).FirstOrDefault();
 
     [Fact]
     public void Percentage_maps_the_summed_gap_in_both_modes()
