@@ -58,7 +58,7 @@ namespace Abstractions {
             sb.Append(Resources.IdGenerator.BatchIdCaption());
             sb.Append((GetId()).ToString());
             sb.Append(Resources.IdGenerator.BatchLabelCaption());
-            sb.Append((object)GetLabel());
+            sb.Append(GetLabel());
             sb.Append(Resources.IdGenerator.BatchOrdinalCaption());
             sb.Append((GetOrdinal()).ToString());
             sb.Append(Resources.IdGenerator.BatchCategoryCaption());
@@ -66,7 +66,7 @@ namespace Abstractions {
             sb.Append(Resources.IdGenerator.BatchMembersCaption());
             // The list is appended as an object, so this prints the list's own ToString, which for
             // List<int> or an array is the type name rather than the numbers.
-            sb.Append((object)GetMembers());
+            sb.Append(GetMembers());
             sb.Append(Resources.IdGenerator.BatchStartCaption());
             sb.Append((GetStart()).ToString());
             sb.Append(Resources.IdGenerator.BatchEndCaption());
@@ -77,11 +77,11 @@ namespace Abstractions {
             sb.Append((GetRevision()).ToString());
             return true;
         }
-        public static bool operator !=(Batch a, Batch b) {
-            return !(a == b);
+        public static bool operator !=(Batch left, Batch right) {
+            return !(left == right);
         }
-        public static bool operator ==(Batch a, Batch b) {
-            return global::System.Object.ReferenceEquals(a, b) || (!global::System.Object.ReferenceEquals(a, null) && a.Equals(b));
+        public static bool operator ==(Batch left, Batch right) {
+            return global::System.Object.ReferenceEquals(left, right) || (!global::System.Object.ReferenceEquals(left, null) && left.Equals(right));
         }
         public override int GetHashCode() {
             // The members list hashes through its own GetHashCode. For List<int> and arrays that

@@ -14,7 +14,7 @@ public sealed record CardState(
     Phase Zone,
     CardKind Kind,
     int Strength,
-    Rarity2 Rarity,
+    Rarity Rarity,
     SetInfo SetInfo,
     string Note,
     ColorFlags ColorFlags,

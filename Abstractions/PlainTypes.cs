@@ -15,7 +15,7 @@ public class LayoutOptions { }
 public enum LegalityStatus { }
 public enum MemberRole { }
 public enum Phase { }
-public enum Rarity2 { }
+public enum Rarity { }
 public class RowDefinition { }
 public class UserAccount { }
 public class ViewRegion { }

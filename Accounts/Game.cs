@@ -34,13 +34,13 @@ public sealed class Game
     /// GetPlayer behaves the same way.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    public global::Accounts.Match2 GetMatch()
+    public global::Accounts.Match GetMatch()
     {
 		return match;
 	}
 
     [System.Runtime.CompilerServices.SpecialName]
-    public void SetMatch(global::Accounts.Match2 value)
+    public void SetMatch(global::Accounts.Match value)
     {
 		this.match = value;
 	}
@@ -91,7 +91,7 @@ public sealed class Game
 
     private int points;
 
-    private global::Accounts.Match2 match;
+    private global::Accounts.Match match;
 
     private int seatNumber;
 

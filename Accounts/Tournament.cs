@@ -183,13 +183,13 @@ public sealed class Tournament
 	}
 
     [System.Runtime.CompilerServices.SpecialName]
-    public global::System.Collections.Generic.ICollection<global::Accounts.Round2> GetRounds()
+    public global::System.Collections.Generic.ICollection<global::Accounts.Round> GetRounds()
     {
 		return rounds;
 	}
 
     [System.Runtime.CompilerServices.SpecialName]
-    public void SetPlayers(global::System.Collections.Generic.ICollection<global::Accounts.Round2> value)
+    public void SetRounds(global::System.Collections.Generic.ICollection<global::Accounts.Round> value)
     {
 		rounds = value;
 	}
@@ -224,5 +224,5 @@ public sealed class Tournament
 
     private global::System.Collections.Generic.ICollection<global::App.Bindings.CardSearchQuery> players = new global::System.Collections.Generic.List<global::App.Bindings.CardSearchQuery>();
 
-    private global::System.Collections.Generic.ICollection<global::Accounts.Round2> rounds = new global::System.Collections.Generic.List<global::Accounts.Round2>();
+    private global::System.Collections.Generic.ICollection<global::Accounts.Round> rounds = new global::System.Collections.Generic.List<global::Accounts.Round>();
 }

@@ -5,11 +5,11 @@ namespace IntTuples
 {
     public class Batch : ContentBase
     {
-        public string Title3()
+        public string Title()
         {
             return title;
         }
-        public void Title2(string value)
+        public void Title(string value)
         {
             title = value;
         }

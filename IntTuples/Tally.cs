@@ -13,13 +13,13 @@ namespace IntTuples
             count = value;
         }
         /// <summary>
-        /// Prefix2 and Prefix3 read and write the prefix field. Summary uses Prefix() instead.
+        /// PrefixText reads and writes the prefix field. Summary uses Prefix() instead.
         /// </summary>
-        public string Prefix2()
+        public string PrefixText()
         {
             return prefix;
         }
-        public void Prefix3(string value)
+        public void PrefixText(string value)
         {
             prefix = value;
         }

@@ -5,10 +5,9 @@ using Abstractions;
 
 namespace Records
 {
-    using RecordBase = Abstractions.ValidatedRecord;
-    public sealed record CountRecord2(int Count) : RecordBase;
-    public sealed record IndexedLetterRecord(int Index, char Letter) : RecordBase;
-    public sealed record RangeRecord(int Anchor, int? LowerLimit, int? UpperLimit) : RecordBase;
+    public sealed record CountRecord2(int Count) : ValidatedRecord;
+    public sealed record IndexedLetterRecord(int Index, char Letter) : ValidatedRecord;
+    public sealed record RangeRecord(int Anchor, int? LowerLimit, int? UpperLimit) : ValidatedRecord;
 }
 
 namespace Abstractions
@@ -27,12 +26,11 @@ namespace Abstractions
 
 namespace Records
 {
-    using RecordBase = Abstractions.ValidatedRecord;
     /// <summary>
     /// Equality compares the Attackers list by reference, so records holding equal tuples in
     /// different lists are unequal.
     /// </summary>
-    public sealed record AttackerListRecord(IReadOnlyList<(int, Attacker)> Attackers) : RecordBase;
-    public sealed record BlockListRecord(IReadOnlyList<(int, int)> Blocks) : RecordBase;
-    public sealed record AmountRecord(int Amount) : RecordBase;
+    public sealed record AttackerListRecord(IReadOnlyList<(int, Attacker)> Attackers) : ValidatedRecord;
+    public sealed record BlockListRecord(IReadOnlyList<(int, int)> Blocks) : ValidatedRecord;
+    public sealed record AmountRecord(int Amount) : ValidatedRecord;
 }

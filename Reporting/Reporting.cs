@@ -124,55 +124,55 @@ namespace Reporting
         /// </summary>
         public override string ToString()
         {
-            System.Text.StringBuilder a = new System.Text.StringBuilder();
-            a.Append(Resources.IdGenerator.xdl());
-            a.Append(Resources.IdGenerator.wan());
-            if (PrintMembers(a))
+            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+            builder.Append(Resources.IdGenerator.xdl());
+            builder.Append(Resources.IdGenerator.wan());
+            if (PrintMembers(builder))
             {
-                a.Append(' ');
+                builder.Append(' ');
             }
-            a.Append('}');
-            return a.ToString();
+            builder.Append('}');
+            return builder.ToString();
         }
 
-        private bool PrintMembers(System.Text.StringBuilder a)
+        private bool PrintMembers(System.Text.StringBuilder builder)
         {
             // This throws InsufficientExecutionStackException when the stack is nearly exhausted,
             // rather than overflowing if printing recurses through nested values.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            a.Append(Resources.IdGenerator.xdm());
-            a.Append(GetKind().ToString());
-            a.Append(Resources.IdGenerator.xdn());
-            // A null string appended as an object adds nothing, so a missing owner leaves an empty
+            builder.Append(Resources.IdGenerator.xdm());
+            builder.Append(GetKind().ToString());
+            builder.Append(Resources.IdGenerator.xdn());
+            // A null string appends nothing, so a missing owner leaves an empty
             // slot after its label.
-            a.Append((object)GetOwnerName());
-            a.Append(Resources.IdGenerator.xbs());
-            a.Append((object)GetTypeName());
-            a.Append(Resources.IdGenerator.xbt());
-            a.Append(GetMajorVersion().ToString());
-            a.Append(Resources.IdGenerator.xbu());
-            a.Append(GetMinorVersion().ToString());
-            a.Append(Resources.IdGenerator.xdo());
-            a.Append((object)GetLabel());
-            a.Append(Resources.IdGenerator.xdp());
+            builder.Append(GetOwnerName());
+            builder.Append(Resources.IdGenerator.xbs());
+            builder.Append(GetTypeName());
+            builder.Append(Resources.IdGenerator.xbt());
+            builder.Append(GetMajorVersion().ToString());
+            builder.Append(Resources.IdGenerator.xbu());
+            builder.Append(GetMinorVersion().ToString());
+            builder.Append(Resources.IdGenerator.xdo());
+            builder.Append(GetLabel());
+            builder.Append(Resources.IdGenerator.xdp());
             // The list prints through its own ToString, which for ordinary lists gives the type
             // name rather than the names it holds.
-            a.Append((object)MemberNames);
+            builder.Append(MemberNames);
             return true;
         }
 
-        public static bool operator !=(ReportFilter a, ReportFilter b)
+        public static bool operator !=(ReportFilter left, ReportFilter right)
         {
-            return !(a == b);
+            return !(left == right);
         }
 
         /// <summary>
         /// The reference check runs first, so two nulls are equal. A null left operand is unequal
         /// to any instance without Equals ever being called.
         /// </summary>
-        public static bool operator ==(ReportFilter a, ReportFilter b)
+        public static bool operator ==(ReportFilter left, ReportFilter right)
         {
-            return (object)a == (object)b || ((object)a != null && a.Equals(b));
+            return (object)left == (object)right || ((object)left != null && left.Equals(right));
         }
 
         /// <summary>
@@ -192,17 +192,17 @@ namespace Reporting
         /// <summary>
         /// An argument of any other type becomes null through the as cast and compares unequal.
         /// </summary>
-        public override bool Equals(object? a)
+        public override bool Equals(object? obj)
         {
-            return Equals(a as ReportFilter);
+            return Equals(obj as ReportFilter);
         }
 
-        public bool Equals(ReportFilter a)
+        public bool Equals(ReportFilter other)
         {
             // The member-name list is compared with its own Equals, which for ordinary lists means
             // reference identity. Two filters built from separate lists holding the same names are
             // therefore unequal, and they will usually hash differently too.
-            return this == (object)a || ((object)a != null && EqualityContract == a.EqualityContract && System.Collections.Generic.EqualityComparer<LogSeverity>.Default.Equals(kind, a.kind) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(ownerName, a.ownerName) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(typeName, a.typeName) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(majorVersion, a.majorVersion) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(minorVersion, a.minorVersion) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(label, a.label) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IReadOnlyList<string>>.Default.Equals(memberNames, a.memberNames));
+            return this == (object)other || ((object)other != null && EqualityContract == other.EqualityContract && System.Collections.Generic.EqualityComparer<LogSeverity>.Default.Equals(kind, other.kind) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(ownerName, other.ownerName) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(typeName, other.typeName) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(majorVersion, other.majorVersion) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(minorVersion, other.minorVersion) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(label, other.label) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IReadOnlyList<string>>.Default.Equals(memberNames, other.memberNames));
         }
 
         /// <summary>
@@ -345,47 +345,47 @@ namespace Reporting
 
         public override string ToString()
         {
-            System.Text.StringBuilder a = new System.Text.StringBuilder();
-            a.Append(Resources.IdGenerator.xdq());
-            a.Append(Resources.IdGenerator.wan());
-            if (PrintMembers(a))
+            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+            builder.Append(Resources.IdGenerator.xdq());
+            builder.Append(Resources.IdGenerator.wan());
+            if (PrintMembers(builder))
             {
-                a.Append(' ');
+                builder.Append(' ');
             }
-            a.Append('}');
-            return a.ToString();
+            builder.Append('}');
+            return builder.ToString();
         }
 
-        private bool PrintMembers(System.Text.StringBuilder a)
+        private bool PrintMembers(System.Text.StringBuilder builder)
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            a.Append(Resources.IdGenerator.xbq());
-            a.Append(GetCode().ToString());
-            a.Append(Resources.IdGenerator.xdn());
-            a.Append((object)GetTitle());
-            a.Append(Resources.IdGenerator.xcy());
-            a.Append(GetCategory().ToString());
-            a.Append(Resources.IdGenerator.xdr());
-            a.Append(GetMinCount().ToString());
-            a.Append(Resources.IdGenerator.xds());
-            a.Append(GetMaxCount().ToString());
-            a.Append(Resources.IdGenerator.xdt());
+            builder.Append(Resources.IdGenerator.xbq());
+            builder.Append(GetCode().ToString());
+            builder.Append(Resources.IdGenerator.xdn());
+            builder.Append(GetTitle());
+            builder.Append(Resources.IdGenerator.xcy());
+            builder.Append(GetCategory().ToString());
+            builder.Append(Resources.IdGenerator.xdr());
+            builder.Append(GetMinCount().ToString());
+            builder.Append(Resources.IdGenerator.xds());
+            builder.Append(GetMaxCount().ToString());
+            builder.Append(Resources.IdGenerator.xdt());
             // The set prints through its own ToString, which for HashSet is the type name, not its
             // numbers.
-            a.Append((object)GetAllowedValues());
-            a.Append(Resources.IdGenerator.xde());
-            a.Append((object)GetEntries());
+            builder.Append(GetAllowedValues());
+            builder.Append(Resources.IdGenerator.xde());
+            builder.Append(GetEntries());
             return true;
         }
 
-        public static bool operator !=(CardSetDefinition a, CardSetDefinition b)
+        public static bool operator !=(CardSetDefinition left, CardSetDefinition right)
         {
-            return !(a == b);
+            return !(left == right);
         }
 
-        public static bool operator ==(CardSetDefinition a, CardSetDefinition b)
+        public static bool operator ==(CardSetDefinition left, CardSetDefinition right)
         {
-            return (object)a == (object)b || ((object)a != null && a.Equals(b));
+            return (object)left == (object)right || ((object)left != null && left.Equals(right));
         }
 
         public override int GetHashCode()
@@ -395,17 +395,17 @@ namespace Reporting
             return ((((((System.Collections.Generic.EqualityComparer<System.Type>.Default.GetHashCode(EqualityContract) * -1521134295 + System.Collections.Generic.EqualityComparer<int>.Default.GetHashCode(code)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(title!)) * -1521134295 + System.Collections.Generic.EqualityComparer<ThemeChoice>.Default.GetHashCode(category)) * -1521134295 + System.Collections.Generic.EqualityComparer<int>.Default.GetHashCode(minCount)) * -1521134295 + System.Collections.Generic.EqualityComparer<int>.Default.GetHashCode(maxCount)) * -1521134295 + System.Collections.Generic.EqualityComparer<System.Collections.Generic.IReadOnlySet<int>>.Default.GetHashCode(allowedValues)) * -1521134295 + System.Collections.Generic.EqualityComparer<System.Collections.Generic.IReadOnlyList<CardEntry>>.Default.GetHashCode(entries);
         }
 
-        public override bool Equals(object? a)
+        public override bool Equals(object? obj)
         {
-            return Equals(a as CardSetDefinition);
+            return Equals(obj as CardSetDefinition);
         }
 
-        public bool Equals(CardSetDefinition a)
+        public bool Equals(CardSetDefinition other)
         {
             // AllowedValues is compared with Equals, not SetEquals. Two HashSets holding the same
             // numbers count as different unless they are the same instance, and the same holds for
             // the entry list.
-            return this == (object)a || ((object)a != null && EqualityContract == a.EqualityContract && System.Collections.Generic.EqualityComparer<int>.Default.Equals(code, a.code) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(title, a.title) && System.Collections.Generic.EqualityComparer<ThemeChoice>.Default.Equals(category, a.category) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(minCount, a.minCount) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(maxCount, a.maxCount) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IReadOnlySet<int>>.Default.Equals(allowedValues, a.allowedValues) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IReadOnlyList<CardEntry>>.Default.Equals(entries, a.entries));
+            return this == (object)other || ((object)other != null && EqualityContract == other.EqualityContract && System.Collections.Generic.EqualityComparer<int>.Default.Equals(code, other.code) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(title, other.title) && System.Collections.Generic.EqualityComparer<ThemeChoice>.Default.Equals(category, other.category) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(minCount, other.minCount) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(maxCount, other.maxCount) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IReadOnlySet<int>>.Default.Equals(allowedValues, other.allowedValues) && System.Collections.Generic.EqualityComparer<System.Collections.Generic.IReadOnlyList<CardEntry>>.Default.Equals(entries, other.entries));
         }
 
         /// <summary>
@@ -417,15 +417,15 @@ namespace Reporting
             return new CardSetDefinition(this);
         }
 
-        private CardSetDefinition(CardSetDefinition a)
+        private CardSetDefinition(CardSetDefinition original)
         {
-            code = a.code;
-            title = a.title;
-            category = a.category;
-            minCount = a.minCount;
-            maxCount = a.maxCount;
-            allowedValues = a.allowedValues;
-            entries = a.entries;
+            code = original.code;
+            title = original.title;
+            category = original.category;
+            minCount = original.minCount;
+            maxCount = original.maxCount;
+            allowedValues = original.allowedValues;
+            entries = original.entries;
         }
 
         public void Deconstruct(out int Code, out string Title, out ThemeChoice Category, out int MinCount, out int MaxCount, out System.Collections.Generic.IReadOnlySet<int> AllowedValues, out System.Collections.Generic.IReadOnlyList<CardEntry> Entries)
@@ -545,48 +545,48 @@ namespace Reporting
 
         public override string ToString()
         {
-            System.Text.StringBuilder a = new System.Text.StringBuilder();
-            a.Append(Resources.IdGenerator.xdu());
-            a.Append(Resources.IdGenerator.wan());
-            if (PrintMembers(a))
+            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+            builder.Append(Resources.IdGenerator.xdu());
+            builder.Append(Resources.IdGenerator.wan());
+            if (PrintMembers(builder))
             {
-                a.Append(' ');
+                builder.Append(' ');
             }
-            a.Append('}');
-            return a.ToString();
+            builder.Append('}');
+            return builder.ToString();
         }
 
-        private bool PrintMembers(System.Text.StringBuilder a)
+        private bool PrintMembers(System.Text.StringBuilder builder)
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            a.Append(Resources.IdGenerator.wxn());
-            a.Append(GetEventId().ToString());
-            a.Append(Resources.IdGenerator.xdv());
-            a.Append(GetEventType().ToString());
-            a.Append(Resources.IdGenerator.xdw());
-            a.Append((object)ActorUserName);
-            a.Append(Resources.IdGenerator.xdx());
-            a.Append((object)GetTargetName());
-            a.Append(Resources.IdGenerator.xdy());
+            builder.Append(Resources.IdGenerator.wxn());
+            builder.Append(GetEventId().ToString());
+            builder.Append(Resources.IdGenerator.xdv());
+            builder.Append(GetEventType().ToString());
+            builder.Append(Resources.IdGenerator.xdw());
+            builder.Append(ActorUserName);
+            builder.Append(Resources.IdGenerator.xdx());
+            builder.Append(GetTargetName());
+            builder.Append(Resources.IdGenerator.xdy());
             // A null TargetId prints as an empty string.
-            a.Append(GetTargetId().ToString());
-            a.Append(Resources.IdGenerator.xdz());
-            a.Append((object)GetDetails());
-            a.Append(Resources.IdGenerator.xck());
+            builder.Append(GetTargetId().ToString());
+            builder.Append(Resources.IdGenerator.xdz());
+            builder.Append(GetDetails());
+            builder.Append(Resources.IdGenerator.xck());
             // This uses the current culture's date format, so the same entry prints differently on
             // differently configured machines.
-            a.Append(GetOccurredAt().ToString());
+            builder.Append(GetOccurredAt().ToString());
             return true;
         }
 
-        public static bool operator !=(TeamAuditEntry a, TeamAuditEntry b)
+        public static bool operator !=(TeamAuditEntry left, TeamAuditEntry right)
         {
-            return !(a == b);
+            return !(left == right);
         }
 
-        public static bool operator ==(TeamAuditEntry a, TeamAuditEntry b)
+        public static bool operator ==(TeamAuditEntry left, TeamAuditEntry right)
         {
-            return (object)a == (object)b || ((object)a != null && a.Equals(b));
+            return (object)left == (object)right || ((object)left != null && left.Equals(right));
         }
 
         public override int GetHashCode()
@@ -594,16 +594,16 @@ namespace Reporting
             return ((((((System.Collections.Generic.EqualityComparer<System.Type>.Default.GetHashCode(EqualityContract) * -1521134295 + System.Collections.Generic.EqualityComparer<long>.Default.GetHashCode(eventId)) * -1521134295 + System.Collections.Generic.EqualityComparer<TeamAuditEventType>.Default.GetHashCode(eventType)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(actorUserName)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(targetName!)) * -1521134295 + System.Collections.Generic.EqualityComparer<System.Nullable<int>>.Default.GetHashCode(targetId)) * -1521134295 + System.Collections.Generic.EqualityComparer<string>.Default.GetHashCode(details!)) * -1521134295 + System.Collections.Generic.EqualityComparer<System.DateTime>.Default.GetHashCode(occurredAt);
         }
 
-        public override bool Equals(object? a)
+        public override bool Equals(object? obj)
         {
-            return Equals(a as TeamAuditEntry);
+            return Equals(obj as TeamAuditEntry);
         }
 
-        public bool Equals(TeamAuditEntry a)
+        public bool Equals(TeamAuditEntry other)
         {
             // DateTime equality compares ticks only, so a UTC time and a local time with the same
             // ticks are equal, and they also hash alike.
-            return this == (object)a || ((object)a != null && EqualityContract == a.EqualityContract && System.Collections.Generic.EqualityComparer<long>.Default.Equals(eventId, a.eventId) && System.Collections.Generic.EqualityComparer<TeamAuditEventType>.Default.Equals(eventType, a.eventType) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(actorUserName, a.actorUserName) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(targetName, a.targetName) && System.Collections.Generic.EqualityComparer<System.Nullable<int>>.Default.Equals(targetId, a.targetId) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(details, a.details) && System.Collections.Generic.EqualityComparer<System.DateTime>.Default.Equals(occurredAt, a.occurredAt));
+            return this == (object)other || ((object)other != null && EqualityContract == other.EqualityContract && System.Collections.Generic.EqualityComparer<long>.Default.Equals(eventId, other.eventId) && System.Collections.Generic.EqualityComparer<TeamAuditEventType>.Default.Equals(eventType, other.eventType) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(actorUserName, other.actorUserName) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(targetName, other.targetName) && System.Collections.Generic.EqualityComparer<System.Nullable<int>>.Default.Equals(targetId, other.targetId) && System.Collections.Generic.EqualityComparer<string>.Default.Equals(details, other.details) && System.Collections.Generic.EqualityComparer<System.DateTime>.Default.Equals(occurredAt, other.occurredAt));
         }
 
         public TeamAuditEntry Clone()
@@ -700,39 +700,39 @@ namespace Reporting
 
         public override string ToString()
         {
-            System.Text.StringBuilder a = new System.Text.StringBuilder();
-            a.Append(Resources.IdGenerator.xea());
-            a.Append(Resources.IdGenerator.wan());
-            if (PrintMembers(a))
+            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+            builder.Append(Resources.IdGenerator.xea());
+            builder.Append(Resources.IdGenerator.wan());
+            if (PrintMembers(builder))
             {
-                a.Append(' ');
+                builder.Append(' ');
             }
-            a.Append('}');
-            return a.ToString();
+            builder.Append('}');
+            return builder.ToString();
         }
 
-        private bool PrintMembers(System.Text.StringBuilder a)
+        private bool PrintMembers(System.Text.StringBuilder builder)
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            a.Append(Resources.IdGenerator.xeb());
-            a.Append(GetPlatform().ToString());
-            a.Append(Resources.IdGenerator.xec());
-            a.Append(GetRound().ToString());
-            a.Append(Resources.IdGenerator.xed());
-            a.Append(GetScore().ToString());
-            a.Append(Resources.IdGenerator.xee());
-            a.Append(GetRecordedAt().ToString());
+            builder.Append(Resources.IdGenerator.xeb());
+            builder.Append(GetPlatform().ToString());
+            builder.Append(Resources.IdGenerator.xec());
+            builder.Append(GetRound().ToString());
+            builder.Append(Resources.IdGenerator.xed());
+            builder.Append(GetScore().ToString());
+            builder.Append(Resources.IdGenerator.xee());
+            builder.Append(GetRecordedAt().ToString());
             return true;
         }
 
-        public static bool operator !=(PlatformUsage a, PlatformUsage b)
+        public static bool operator !=(PlatformUsage left, PlatformUsage right)
         {
-            return !(a == b);
+            return !(left == right);
         }
 
-        public static bool operator ==(PlatformUsage a, PlatformUsage b)
+        public static bool operator ==(PlatformUsage left, PlatformUsage right)
         {
-            return (object)a == (object)b || ((object)a != null && a.Equals(b));
+            return (object)left == (object)right || ((object)left != null && left.Equals(right));
         }
 
         public override int GetHashCode()
@@ -742,16 +742,16 @@ namespace Reporting
             return (((System.Collections.Generic.EqualityComparer<System.Type>.Default.GetHashCode(EqualityContract) * -1521134295 + System.Collections.Generic.EqualityComparer<GamePlatform>.Default.GetHashCode(platform)) * -1521134295 + System.Collections.Generic.EqualityComparer<int>.Default.GetHashCode(round)) * -1521134295 + System.Collections.Generic.EqualityComparer<int>.Default.GetHashCode(score)) * -1521134295 + System.Collections.Generic.EqualityComparer<System.DateTime>.Default.GetHashCode(recordedAt);
         }
 
-        public override bool Equals(object? a)
+        public override bool Equals(object? obj)
         {
-            return Equals(a as PlatformUsage);
+            return Equals(obj as PlatformUsage);
         }
 
-        public bool Equals(PlatformUsage a)
+        public bool Equals(PlatformUsage other)
         {
             // RecordedAt compares by ticks and ignores its Kind, so the same clock reading in UTC
             // and local counts as equal.
-            return this == (object)a || ((object)a != null && EqualityContract == a.EqualityContract && System.Collections.Generic.EqualityComparer<GamePlatform>.Default.Equals(platform, a.platform) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(round, a.round) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(score, a.score) && System.Collections.Generic.EqualityComparer<System.DateTime>.Default.Equals(recordedAt, a.recordedAt));
+            return this == (object)other || ((object)other != null && EqualityContract == other.EqualityContract && System.Collections.Generic.EqualityComparer<GamePlatform>.Default.Equals(platform, other.platform) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(round, other.round) && System.Collections.Generic.EqualityComparer<int>.Default.Equals(score, other.score) && System.Collections.Generic.EqualityComparer<System.DateTime>.Default.Equals(recordedAt, other.recordedAt));
         }
 
         public PlatformUsage Clone()
@@ -759,12 +759,12 @@ namespace Reporting
             return new PlatformUsage(this);
         }
 
-        private PlatformUsage(PlatformUsage a)
+        private PlatformUsage(PlatformUsage original)
         {
-            platform = a.platform;
-            round = a.round;
-            score = a.score;
-            recordedAt = a.recordedAt;
+            platform = original.platform;
+            round = original.round;
+            score = original.score;
+            recordedAt = original.recordedAt;
         }
 
         public void Deconstruct(out GamePlatform Platform, out int Round, out int Score, out System.DateTime RecordedAt)

@@ -483,7 +483,7 @@ namespace Abstractions {
                        && ConcreteType == other.ConcreteType);
 
         /// <summary>
-    /// 拷贝构造
+    /// Copy constructor.
     /// </summary>
     protected RecordBase(RecordBase? original) {
         }

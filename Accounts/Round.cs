@@ -5,7 +5,7 @@ namespace Accounts;
 /// <summary>
 /// One round of a tournament.
 /// </summary>
-public sealed class Round2
+public sealed class Round
 {
     [System.Runtime.CompilerServices.SpecialName]
     public int GetNumber()

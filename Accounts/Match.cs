@@ -6,7 +6,7 @@ namespace Accounts;
 /// One match: numbering, scoring values, time limit, state flags and its games. Games starts as an
 /// empty list, and GetGames hands out that list itself rather than a copy.
 /// </summary>
-public sealed class Match2
+public sealed class Match
 {
     [System.Runtime.CompilerServices.SpecialName]
     public int GetNumber()
