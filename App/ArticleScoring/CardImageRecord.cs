@@ -30,7 +30,7 @@ public sealed class CardImageRecord : IEquatable<CardImageRecord>
         string ThumbnailUrl,
         string LargeUrl,
         string SmallUrl,
-        string Sub)
+        string Subtitle)
     {
         identifier = Identifier;
         artCropUrl = ArtCropUrl;
@@ -38,7 +38,7 @@ public sealed class CardImageRecord : IEquatable<CardImageRecord>
         thumbnailUrl = ThumbnailUrl;
         largeUrl = LargeUrl;
         smallUrl = SmallUrl;
-        subtitle = Sub;
+        subtitle = Subtitle;
     }
 
     /// <summary>
@@ -206,7 +206,7 @@ public sealed class CardImageRecord : IEquatable<CardImageRecord>
         out string ThumbnailUrl,
         out string LargeUrl,
         out string SmallUrl,
-        out string Sub)
+        out string Subtitle)
     {
         // Same order as the constructor, so the parts rebuild an equal entry.
         Identifier = GetIdentifier();
@@ -215,7 +215,7 @@ public sealed class CardImageRecord : IEquatable<CardImageRecord>
         ThumbnailUrl = GetThumbnailUrl();
         LargeUrl = GetLargeUrl();
         SmallUrl = GetSmallUrl();
-        Sub = Subtitle;
+        Subtitle = this.Subtitle;
     }
 
     /// <summary>

@@ -1,12 +1,12 @@
 namespace App.Cards;
 
 /// <summary>
-/// Weight holds 0 to 255; Rank may be null; equality compares every field.
+/// ColorBits holds 0 to 255; CopyCap may be null; equality compares every field.
 /// </summary>
 public sealed record TypeLineInfo(
     string Name,
     string TypeLine,
-    byte Weight,
+    byte ColorBits,
     bool IsLegendary,
-    int? Rank,
+    int? CopyCap,
     bool IsBasic);

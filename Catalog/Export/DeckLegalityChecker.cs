@@ -196,7 +196,7 @@ public static class DeckLegalityChecker
             {
                 if (factByName.TryGetValue(item.Name, out var commanderFact))
                 {
-                    commanderColors |= commanderFact.Weight;
+                    commanderColors |= commanderFact.ColorBits;
                     if (!commanderFact.IsLegendary)
                     {
                         AddFlag(item.Name, CardStatusFlags.Disallowed);
@@ -221,16 +221,16 @@ public static class DeckLegalityChecker
             // Cards without facts count as Legal here, so the legality callback is never called
             // for them.
             var status = maybeFact is null ? CardLegalityStatus.Legal : legality(name, format);
-            // A cap from Rank takes precedence. Only when it is null does a restricted card get
-            // 1, and otherwise the format's MaxCopies applies. In Normal60, an unranked legal card
+            // A card's CopyCap takes precedence. Only when it is null does a restricted card get
+            // 1, and otherwise the format's MaxCopies applies. In Normal60, a legal card without a CopyCap
             // has a cap of 4, so 5 copies is an error.
-            var copyCap = maybeFact?.Rank ?? (status == CardLegalityStatus.Restricted ? 1 : rules.MaxCopies);
+            var copyCap = maybeFact?.CopyCap ?? (status == CardLegalityStatus.Restricted ? 1 : rules.MaxCopies);
             // A cap of int.MaxValue, as in Limited, means there is no copy limit.
             if (copies > copyCap && copyCap != int.MaxValue)
             {
                 AddFlag(name, CardStatusFlags.ExceedsCopyLimit);
                 // The restricted wording is used only when the cap of 1 came from restricted
-                // status, not from a rank.
+                // status, not from a CopyCap.
                 var message = copyCap != 1 || status != CardLegalityStatus.Restricted
                     ? $"{copies}{IdGenerator.wej()}{name}{IdGenerator.wek()}{copyCap}{IdGenerator.wel()}"
                     : $"{name}{IdGenerator.wem()}{format}{IdGenerator.wen()}{copies}{IdGenerator.weo()}";
@@ -291,7 +291,7 @@ public static class DeckLegalityChecker
                 // A card is off colour when its colour bits have any bit outside the commanders'
                 // union. With commanders 0b011 and a card 0b101, 0b101 & ~0b011 = 0b100, which is
                 // nonzero, so the card is flagged. A card with no colour bits always passes.
-                if (factByName.TryGetValue(item.Name, out var fact) && (fact.Weight & ~commanderColors) != 0)
+                if (factByName.TryGetValue(item.Name, out var fact) && (fact.ColorBits & ~commanderColors) != 0)
                 {
                     AddFlag(item.Name, CardStatusFlags.MismatchedTotal);
                     offColorNames.Add(item.Name);
