@@ -1,13 +1,6 @@
-using System;
-using System.Collections.Generic;
-using System.Threading;
-using System.Threading.Tasks;
-using Abstractions;
 using Accounts;
 using App.Cards;
 using Catalog;
-using Catalog.Export;
-using Reporting;
 
 namespace App.ArticleScoring
 {
