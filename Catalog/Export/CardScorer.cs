@@ -46,14 +46,14 @@ public static class CardScorer
         double baseline = RarityBaseline(meta.Rarity);
 
         // Identity adjustments — pure keyword/abilities signal.
-        var ks = KeywordSetFactory.Create(meta.Name, meta.GetTypeLine(), meta.GetOracleText(), meta.GetManaValue());
+        var keywords = KeywordSetFactory.Create(meta.Name, meta.GetTypeLine(), meta.GetOracleText(), meta.GetManaValue());
         // Bonuses add up. For example, a rare with evasion and ramp gets 70 + 10 + 4 = 84.
-        if (ks.Has(FeatureFlags.Evasion)) baseline += 10.0;
-        if (ks.Has(FeatureFlags.CreatureType)) baseline += 8.0;
-        if (ks.Has(FeatureFlags.ProgressiveActivation)) baseline += 5.0;
-        if (ks.Has(FeatureFlags.ReactiveTriggering)) baseline += 5.0;
-        if (ks.Has(FeatureFlags.ActiveAbilityInstant)) baseline += 2.0;
-        if (ks.Has(FeatureFlags.ManaRamp)) baseline += 4.0;
+        if (keywords.Has(FeatureFlags.Evasion)) baseline += 10.0;
+        if (keywords.Has(FeatureFlags.CreatureType)) baseline += 8.0;
+        if (keywords.Has(FeatureFlags.ProgressiveActivation)) baseline += 5.0;
+        if (keywords.Has(FeatureFlags.ReactiveTriggering)) baseline += 5.0;
+        if (keywords.Has(FeatureFlags.ActiveAbilityInstant)) baseline += 2.0;
+        if (keywords.Has(FeatureFlags.ManaRamp)) baseline += 4.0;
         // Each mana value point above 5 costs 4. For example, mana value 7 loses 8.
         if (meta.GetManaValue() > 5.0) baseline -= (meta.GetManaValue() - 5.0) * 4.0;
         // Multicolor penalty: 2+ colors with 3+ colored mana symbols in the cost.

@@ -83,7 +83,7 @@ public static class DeckLegalityChecker
         // sizes, copies, flags or colours.
         var deckItems = items.Where(i => DeckZones.IsNotMaybe(i.Zone) && i.Count > 0).ToList();
         var mainboardItems = deckItems.Where(i => DeckZones.IsMain(i.Zone)).ToList();
-        var sidebarItems = deckItems.Where(i => DeckZones.IsSideboard(i.Zone)).ToList();
+        var sideboardItems = deckItems.Where(i => DeckZones.IsSideboard(i.Zone)).ToList();
         var commanderItems = deckItems.Where(i => DeckZones.IsCommanderZone(i.Zone)).ToList();
 
         // When the format has no rules entry, rules stays null and only the missing-facts check
@@ -106,16 +106,16 @@ public static class DeckLegalityChecker
 
         // This counts distinct names, ignoring case, that have no facts. A name listed in both
         // main deck and sideboard counts once.
-        var uniqueNameCount = deckItems
+        var missingFactsCount = deckItems
             .Select(i => i.Name)
             .Distinct(StringComparer.OrdinalIgnoreCase)
             .Count(n => !factByName.ContainsKey(n));
-        if (uniqueNameCount > 0)
+        if (missingFactsCount > 0)
         {
             issues.Add(new LegalityIssue(
                 IssueSeverity.Warning,
                 IdGenerator.wdj(),
-                $"{uniqueNameCount}{IdGenerator.wdk()}{(uniqueNameCount == 1 ? IdGenerator.wat() : IdGenerator.wdl())}{IdGenerator.wdm()}"));
+                $"{missingFactsCount}{IdGenerator.wdk()}{(missingFactsCount == 1 ? IdGenerator.wat() : IdGenerator.wdl())}{IdGenerator.wdm()}"));
         }
 
         if (rules is null)
@@ -124,7 +124,7 @@ public static class DeckLegalityChecker
         }
 
         var mainQty = mainboardItems.Sum(i => i.Count);
-        var sideQty = sidebarItems.Sum(i => i.Count);
+        var sideQty = sideboardItems.Sum(i => i.Count);
         var commanderQty = commanderItems.Sum(i => i.Count);
 
         // Deck size: exact total (main deck plus commanders) or a minimum main deck size.
@@ -286,7 +286,7 @@ public static class DeckLegalityChecker
             // This only runs with at least one commander entry; the zero-commander case has
             // already been reported as an error.
             var offColorNames = new List<string>();
-            foreach (var item in mainboardItems.Concat(sidebarItems))
+            foreach (var item in mainboardItems.Concat(sideboardItems))
             {
                 // A card is off colour when its colour bits have any bit outside the commanders'
                 // union. With commanders 0b011 and a card 0b101, 0b101 & ~0b011 = 0b100, which is
@@ -340,7 +340,7 @@ public static class DeckLegalityChecker
 
     public sealed record LegalityIssue(
         IssueSeverity Severity,
-        string CardName,
+        string Code,
         string Message);
 
     public sealed record LegalityReport(

@@ -19,30 +19,30 @@ public static class DraftPicker
     /// five color axes plus an extra boost on one randomly chosen axis, so the same archetypes can
     /// produce different opening lines.
     /// </summary>
-    public static IReadOnlyList<DraftCard> GenerateBoosters(int seedCount, long rngState, SelectionWeights? tuning = null)
+    public static IReadOnlyList<DraftSeatProfile> GenerateSeatProfiles(int seatCount, long rngState, SelectionWeights? tuning = null)
     {
         var t = tuning ?? SelectionWeights.Default;
         // The caller's state is mixed with a fixed constant before seeding, so the same rngState
         // always yields the same shuffle and the same profiles.
         var rng = new XoshiroRandom((ulong)(rngState ^ 6820524233616481959L));
-        var allColors = DraftCard.Archetypes.ToList();
-        rng.Shuffle(allColors);
-        var result = new List<DraftCard>(seedCount);
-        for (var i = 0; i < seedCount; i++)
+        var archetypes = DraftSeatProfile.Archetypes.ToList();
+        rng.Shuffle(archetypes);
+        var result = new List<DraftSeatProfile>(seatCount);
+        for (var i = 0; i < seatCount; i++)
         {
-            // When seedCount exceeds the archetype count, archetypes repeat in the shuffled order.
-            var c = allColors[i % allColors.Count];
-            double[] beliefs = new double[5];
-            // Each draw is divided by 1000, shifted down by 1 and scaled by the margin. For
-            // example, a draw of 1500 with margin 2 gives 1.0.
-            for (int j = 0; j < 5; j++) beliefs[j] = (rng.NextInt(2001) / 1000.0 - 1.0) * t.Margin;
-            // The boosted axis gets an extra 0.8 margin on top of its jitter. ColorAxisBonus
+            // When seatCount exceeds the archetype count, archetypes repeat in the shuffled order.
+            var c = archetypes[i % archetypes.Count];
+            double[] axisWeights = new double[5];
+            // Each draw is divided by 1000, shifted down by 1 and scaled by the jitter. For
+            // example, a draw of 1500 with jitter 2 gives 1.0.
+            for (int j = 0; j < 5; j++) axisWeights[j] = (rng.NextInt(2001) / 1000.0 - 1.0) * t.AxisJitter;
+            // The boosted axis gets an extra 0.8 times the jitter on top of its own. ColorAxisBonus
             // ignores seats with fewer than five weights.
-            beliefs[rng.NextInt(5)] += t.Margin * 0.8;
+            axisWeights[rng.NextInt(5)] += t.AxisJitter * 0.8;
             // Weights are set on the copy, not on the archetype entry, which can be shared by
             // several seats.
             var seatCopy = c.Copy();
-            seatCopy.SetAxisWeights(beliefs);
+            seatCopy.SetAxisWeights(axisWeights);
             result.Add(seatCopy);
         }
         return result;
@@ -58,7 +58,7 @@ public static class DraftPicker
         IReadOnlyList<CardInfo> pickOrder,
         IReadOnlyList<FenteRen.Core.Models.Companion.DraftCompositeScoreResult> candidates,
         IReadOnlyList<CardInfo> allCards,
-        DraftCard seat,
+        DraftSeatProfile seat,
         int pickNumber,
         XoshiroRandom rng,
         SelectionWeights? tuning = null)
@@ -80,9 +80,9 @@ public static class DraftPicker
                                 + seat.GetPowerWeight() * (c.DataCardPower - 50.0) / 10.0
                                 + seat.GetColorFitWeight() * (c.ColorFit - 50.0) / 10.0
                                 + seat.GetUrgencyWeight() * (c.PickUrgency - 50.0) / 10.0
-                                + seat.GetRarityWeight() * ColorSignalBonus(card.Rarity)
+                                + seat.GetRarityWeight() * RarityBonus(card.Rarity)
                                 + ColorAxisBonus(card, seat)
-                                - CoStarvation(card, playable, seat, pickNumber, t);
+                                - StarvationPenalty(card, playable, seat, pickNumber, t);
                 return (Card: card, AdjustedScore: composite);
             })
             .OrderByDescending(x => x.AdjustedScore).ThenBy(x => x.Card.GrpId)
@@ -90,7 +90,7 @@ public static class DraftPicker
         // If no candidate is in pickOrder, the first card offered is taken.
         if (ranked.Count == 0) return pickOrder[0];
 
-        int topCount = Math.Min(t.Rank, ranked.Count);
+        int topCount = Math.Min(t.TopCandidateCount, ranked.Count);
         var top = ranked.Take(topCount).ToList();
         // The 0.05 floor keeps the division finite. Lower temperatures push the sample toward the
         // top card.
@@ -119,7 +119,7 @@ public static class DraftPicker
     public static string GetDominantColors(IReadOnlyList<CardInfo> deck)
     {
         if (deck.Count == 0) return Resources.IdGenerator.UnknownArchetype();
-        var bandWeight = new Dictionary<char, double>();
+        var colorWeight = new Dictionary<char, double>();
         foreach (var c in deck)
         {
             if (c.Colors.Length == 0) continue;
@@ -128,22 +128,22 @@ public static class DraftPicker
             double w = 1.0 / c.Colors.Length;
             foreach (var letter in c.Colors)
             {
-                bandWeight[letter] = bandWeight.GetValueOrDefault(letter) + w;
+                colorWeight[letter] = colorWeight.GetValueOrDefault(letter) + w;
             }
         }
         // The result has fewer than two letters when the pool has fewer than two colors.
-        return new string(bandWeight.OrderByDescending(a => a.Value).Take(2).Select(a => a.Key).ToArray());
+        return new string(colorWeight.OrderByDescending(a => a.Value).Take(2).Select(a => a.Key).ToArray());
     }
 
-    private static double ColorSignalBonus(string signal)
+    private static double RarityBonus(string rarity)
     {
-        if (signal == Resources.IdGenerator.RarityMythic()) return 3.0;
-        if (signal == Resources.IdGenerator.RarityRare()) return 2.0;
-        if (signal == Resources.IdGenerator.RarityUncommon()) return 0.3;
+        if (rarity == Resources.IdGenerator.RarityMythic()) return 3.0;
+        if (rarity == Resources.IdGenerator.RarityRare()) return 2.0;
+        if (rarity == Resources.IdGenerator.RarityUncommon()) return 0.3;
         return 0.0;
     }
 
-    private static double ColorAxisBonus(CardInfo card, DraftCard seat)
+    private static double ColorAxisBonus(CardInfo card, DraftSeatProfile seat)
     {
         if (seat.GetAxisWeights().Length < 5 || card.Colors.Length == 0) return 0.0;
         double axis = 0.0;
@@ -160,12 +160,12 @@ public static class DraftPicker
     /// <summary>
     /// Penalty for a candidate whose colors miss the pool's dominant colors once the pick number has
     /// reached the seat's starvation start. The penalty grows with the picks past that start and is
-    /// capped by the tuning threshold.
+    /// capped by the tuning's StarvationCap.
     /// </summary>
-    private static double CoStarvation(
+    private static double StarvationPenalty(
         CardInfo card,
         string playableColors,
-        DraftCard seat,
+        DraftSeatProfile seat,
         int pickNumber,
         SelectionWeights t)
     {
@@ -176,8 +176,8 @@ public static class DraftPicker
 
         // Established. Either playable. Skip.
         if (card.Colors.Any(playableColors.Contains)) return 0.0;
-        // Growth is linear and capped. For example, ratio 0.5 at four picks past the start gives
-        // 2.0 unless the threshold is lower. At the start pick it is zero.
-        return Math.Min(t.Threshold, t.Ratio * (pickNumber - seat.GetStarvationStart()));
+        // Growth is linear and capped. For example, StarvationPerPick 0.5 at four picks past the
+        // start gives 2.0 unless StarvationCap is lower. At the start pick it is zero.
+        return Math.Min(t.StarvationCap, t.StarvationPerPick * (pickNumber - seat.GetStarvationStart()));
     }
 }

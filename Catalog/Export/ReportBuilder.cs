@@ -13,8 +13,8 @@ public static class ReportBuilder
     /// <summary>
     /// This tag marks commander rows in the tagged text; the rows carry no quantity.
     /// </summary>
-    private const string CommanderHeader        = "*CMDR*";
-    private const string SideboardHeader        = "*SB*";
+    private const string CommanderTag        = "*CMDR*";
+    private const string SideboardTag        = "*SB*";
 
     /// <summary>
     /// Serialises <paramref name="deck"/> to a text report with a title header, a details line
@@ -132,7 +132,7 @@ public static class ReportBuilder
 
     /// <summary>
     /// Serialises <paramref name="deck"/> to a list where commander and sideboard rows are
-    /// marked with <see cref="CommanderHeader"/> and <see cref="SideboardHeader"/> tags.
+    /// marked with <see cref="CommanderTag"/> and <see cref="SideboardTag"/> tags.
     /// </summary>
     public static string BuildTaggedText(Deck deck)
     {
@@ -143,7 +143,7 @@ public static class ReportBuilder
             // Commander rows replace the quantity with a fixed prefix and carry the tag after the
             // name.
             foreach (Card card in GetCommanders(deck))
-                sb.AppendLine($"{Resources.IdGenerator.wch()}{card.CardName}{Resources.IdGenerator.wcb()}{CommanderHeader}");
+                sb.AppendLine($"{Resources.IdGenerator.wch()}{card.CardName}{Resources.IdGenerator.wcb()}{CommanderTag}");
         }
 
         foreach (Card card in GetMainboardCards(deck))
@@ -156,7 +156,7 @@ public static class ReportBuilder
             // zone even if the blank line is removed.
             sb.AppendLine();
             foreach (Card card in sideboardCards)
-                sb.AppendLine($"{card.Quantity}{Resources.IdGenerator.wcb()}{card.CardName}{Resources.IdGenerator.wcb()}{SideboardHeader}");
+                sb.AppendLine($"{card.Quantity}{Resources.IdGenerator.wcb()}{card.CardName}{Resources.IdGenerator.wcb()}{SideboardTag}");
         }
 
         return sb.ToString();

@@ -2,13 +2,13 @@ namespace Catalog.Export;
 
 public sealed record SelectionWeights
 {
-    public int Rank { get; init; } = 4;
+    public int TopCandidateCount { get; init; } = 4;
 
-    public double Ratio { get; init; } = 2.5;
+    public double StarvationPerPick { get; init; } = 2.5;
 
-    public double Threshold { get; init; } = 25;
+    public double StarvationCap { get; init; } = 25;
 
-    public double Margin { get; init; } = 3;
+    public double AxisJitter { get; init; } = 3;
 
     /// <summary>
     /// One shared instance. Init-only properties mean changes go through with-copies.

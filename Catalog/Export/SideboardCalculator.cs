@@ -37,23 +37,23 @@ public static class SideboardCalculator
             SideboardTotals totals = ApplyRules(plan.CardsIn, plan.CardsOut, applicableRules);
             // Only the larger of the two applied counts is added, so a rule that hits both the
             // user and generated lists counts once for the plan.
-            result.Total += Math.Max(userTotals.SwapCount2, totals.SwapCount2);
+            result.Total += Math.Max(userTotals.SwapCount, totals.SwapCount);
 
             SideboardTotals? unbalanced = null;
             // User swaps are checked first. A plan gives at most one entry, and the generated
             // totals are reported only when the user swaps balance.
-            if (userTotals.AddedCount2 != userTotals.RemovedCount2)
+            if (userTotals.AddedCount != userTotals.RemovedCount)
             {
                 unbalanced = userTotals;
             }
-            else if (totals.AddedCount2 != totals.RemovedCount2)
+            else if (totals.AddedCount != totals.RemovedCount)
             {
                 unbalanced = totals;
             }
 
             if (unbalanced is { } entryTotals)
             {
-                result.Entries.Add(new SideboardEntry(MatchupLabel(plan), entryTotals.AddedCount2, entryTotals.RemovedCount2));
+                result.Entries.Add(new SideboardEntry(MatchupLabel(plan), entryTotals.AddedCount, entryTotals.RemovedCount));
             }
         }
 
@@ -242,5 +242,5 @@ public static class SideboardCalculator
     /// <summary>
     /// The values are rules applied, then the in and out totals after balancing.
     /// </summary>
-    private readonly record struct SideboardTotals(int SwapCount2, int AddedCount2, int RemovedCount2);
+    private readonly record struct SideboardTotals(int SwapCount, int AddedCount, int RemovedCount);
 }

@@ -12,13 +12,13 @@ public sealed class SideboardResult
     /// </summary>
     public int Total { get; set; }
     /// <summary>
-    /// At most one entry per plan. Its CardName holds the matchup label, not a card.
+    /// At most one entry per plan, under its matchup label.
     /// </summary>
     public List<SideboardEntry> Entries { get; } = [];
 }
 
 /// <summary>A matchup whose cards in and out stay unbalanced after the override rules were applied.</summary>
-public sealed record SideboardEntry(string CardName, int AddedCount, int RemovedCount);
+public sealed record SideboardEntry(string Matchup, int AddedCount, int RemovedCount);
 
 /// <summary>Checks a deck's price and matchup data and reports divergences, adjustments and the remaining swap capacity.</summary>
 public static class DeckValidator
@@ -26,23 +26,23 @@ public static class DeckValidator
     public const double SecondsPerMinute = 60.0;
 
     /// <summary>Validates the input against <paramref name="cutoff" />: price timestamps and prices must be present, matchup data must not predate the cutoff and must reach its threshold, and default swap counts block verification.</summary>
-    public static DeckValidationResult Validate(DeckValidationInput card, DateOnly cutoff)
+    public static DeckValidationResult Validate(DeckValidationInput input, DateOnly cutoff)
     {
         List<string> divergenceLog = new List<string>();
         List<string> adjustmentLog = new List<string>();
 
         // A whitespace timestamp counts as missing. The value itself is never parsed.
-        bool hasPricesUpdated = !string.IsNullOrWhiteSpace(card.PricesUpdatedDateUtc);
+        bool hasPricesUpdated = !string.IsNullOrWhiteSpace(input.PricesUpdatedDateUtc);
         if (!hasPricesUpdated)
         {
             divergenceLog.Add(AppConstants.VerificationMissingPricesUpdatedTimestamp);
         }
 
-        bool hasTitanPrice = !string.IsNullOrWhiteSpace(card.TitanBuylistPrice);
-        bool hasMtgPrice = !string.IsNullOrWhiteSpace(card.MtgPrice);
+        bool hasTitanPrice = !string.IsNullOrWhiteSpace(input.TitanBuylistPrice);
+        bool hasMtgPrice = !string.IsNullOrWhiteSpace(input.MtgPrice);
         // A missing matchup date is never expired. A date equal to the cutoff still counts as
         // current.
-        bool isMatchupDataExpired = card.LatestMatchupsDateUtc.HasValue && card.LatestMatchupsDateUtc.Value < cutoff;
+        bool isMatchupDataExpired = input.LatestMatchupsDateUtc.HasValue && input.LatestMatchupsDateUtc.Value < cutoff;
         // Missing matchup dates do not block the pricing context, but expired ones do.
         bool hasPricingContext = hasTitanPrice && hasMtgPrice && !isMatchupDataExpired;
 
@@ -64,17 +64,17 @@ public static class DeckValidator
         if (isMatchupDataExpired)
         {
             // The value is present, because isMatchupDataExpired already required HasValue.
-            divergenceLog.Add(IdGenerator.wfn() + card.LatestMatchupsDateUtc!.Value.ToString(IdGenerator.wfo()) + AppConstants.VerificationCardNameSuffix);
+            divergenceLog.Add(IdGenerator.wfn() + input.LatestMatchupsDateUtc!.Value.ToString(IdGenerator.wfo()) + AppConstants.VerificationCardNameSuffix);
         }
 
         bool hasRecentMatchupData;
         // A null score is treated as not current. A score equal to the threshold passes.
-        if (card.MatchupScore is { } matchupScore)
+        if (input.MatchupScore is { } matchupScore)
         {
-            hasRecentMatchupData = matchupScore >= card.MatchupScoreThreshold;
+            hasRecentMatchupData = matchupScore >= input.MatchupScoreThreshold;
             if (!hasRecentMatchupData)
             {
-                divergenceLog.Add(IdGenerator.wfq() + matchupScore.ToString(IdGenerator.wfr()) + IdGenerator.wfs() + IdGenerator.wft() + card.MatchupScoreThreshold.ToString(IdGenerator.wfr()) + IdGenerator.wfu());
+                divergenceLog.Add(IdGenerator.wfq() + matchupScore.ToString(IdGenerator.wfr()) + IdGenerator.wfs() + IdGenerator.wft() + input.MatchupScoreThreshold.ToString(IdGenerator.wfr()) + IdGenerator.wfu());
             }
         }
         else
@@ -83,26 +83,26 @@ public static class DeckValidator
             divergenceLog.Add(IdGenerator.wfp());
         }
 
-        bool hasDefaultSwapCounts = card.HasDefaultSwapCounts;
+        bool hasDefaultSwapCounts = input.HasDefaultSwapCounts;
         if (hasDefaultSwapCounts)
         {
             divergenceLog.Add(AppConstants.VerificationDefaultSwapCounts);
         }
 
-        IReadOnlyList<string> sortedOutCardNames = card.AlwaysAddOutCardNames;
+        IReadOnlyList<string> alwaysAddOutCardNames = input.AlwaysAddOutCardNames;
         // The adjustment logs are informational and never affect verification.
-        if (sortedOutCardNames != null && sortedOutCardNames.Count > 0)
+        if (alwaysAddOutCardNames != null && alwaysAddOutCardNames.Count > 0)
         {
-            adjustmentLog.Add(AppConstants.VerificationAlwaysAddOutPrefix + string.Join(AppConstants.VerificationCardNameSeparator, sortedOutCardNames) + AppConstants.VerificationCardNameSuffix);
+            adjustmentLog.Add(AppConstants.VerificationAlwaysAddOutPrefix + string.Join(AppConstants.VerificationCardNameSeparator, alwaysAddOutCardNames) + AppConstants.VerificationCardNameSuffix);
         }
 
-        IReadOnlyList<string> sortedInCardNames = card.AlwaysAddInCardNames;
-        if (sortedInCardNames != null && sortedInCardNames.Count > 0)
+        IReadOnlyList<string> alwaysAddInCardNames = input.AlwaysAddInCardNames;
+        if (alwaysAddInCardNames != null && alwaysAddInCardNames.Count > 0)
         {
-            adjustmentLog.Add(AppConstants.VerificationAlwaysAddInPrefix + string.Join(AppConstants.VerificationCardNameSeparator, sortedInCardNames) + IdGenerator.wfz());
+            adjustmentLog.Add(AppConstants.VerificationAlwaysAddInPrefix + string.Join(AppConstants.VerificationCardNameSeparator, alwaysAddInCardNames) + IdGenerator.wfz());
         }
 
-        IReadOnlyList<NeverAddMatchupPair> neverAddMatchupPairs = card.NeverAddMatchupPairs;
+        IReadOnlyList<NeverAddMatchupPair> neverAddMatchupPairs = input.NeverAddMatchupPairs;
         if (neverAddMatchupPairs != null && neverAddMatchupPairs.Count > 0)
         {
             foreach (NeverAddMatchupPair pair in neverAddMatchupPairs)
@@ -113,12 +113,12 @@ public static class DeckValidator
 
         bool isVerified = hasPricesUpdated && hasPricingContext && hasRecentMatchupData && !hasDefaultSwapCounts;
         // Clamped at zero, so a maximum of 3 with 5 assigned gives 0 remaining.
-        int remainingSwaps = Math.Max(0, card.MaxAllowedSwaps - card.AssignedSwapCount);
+        int remainingSwaps = Math.Max(0, input.MaxAllowedSwaps - input.AssignedSwapCount);
         // Exhaustion is flagged only for unverified decks.
-        bool isSwapCapacityExhausted = !isVerified && card.AssignedSwapCount >= card.MaxAllowedSwaps;
+        bool isSwapCapacityExhausted = !isVerified && input.AssignedSwapCount >= input.MaxAllowedSwaps;
         if (isSwapCapacityExhausted)
         {
-            divergenceLog.Add(IdGenerator.wge() + card.AssignedSwapCount + IdGenerator.wgf() + IdGenerator.wgg());
+            divergenceLog.Add(IdGenerator.wge() + input.AssignedSwapCount + IdGenerator.wgf() + IdGenerator.wgg());
         }
 
         // ValidatedCardCount always equals remainingSwaps, since exhaustion implies it is already

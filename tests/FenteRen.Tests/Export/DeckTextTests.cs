@@ -50,7 +50,7 @@ public class DeckTextTests
             [new Entry("Bolt", 3, DeckZones.MainZone), new Entry("bolt", 2, DeckZones.SideboardZone), new Entry("Ban", 1, DeckZones.MainZone),
                 new Entry("Forest", 20, DeckZones.MainZone)],
             n => Fact(n), (n, _) => n == "Ban" ? CardLegalityStatus.Banned : CardLegalityStatus.Legal);
-        Assert.Equal([Ids.wdn(), Ids.wei(), Ids.wep()], sixty.Issues.Select(i => i.CardName));
+        Assert.Equal([Ids.wdn(), Ids.wei(), Ids.wep()], sixty.Issues.Select(i => i.Code));
         Assert.Equal(Flags.ExceedsCopyLimit, sixty.Statuses["Bolt"]);
         Assert.Equal(Flags.Banned, sixty.Statuses["Ban"]);
 
@@ -61,16 +61,16 @@ public class DeckTextTests
         Assert.Empty(legal.Issues);
         Assert.False(legal.HasErrors);
         var over = DeckLegalityChecker.CheckLegality(MtgFormat.Commander, Commander(100), colours, (_, _) => CardLegalityStatus.Legal);
-        Assert.Equal([Ids.wdn(), Ids.wey()], over.Issues.Select(i => i.CardName));
+        Assert.Equal([Ids.wdn(), Ids.wey()], over.Issues.Select(i => i.Code));
         Assert.Equal(Flags.MismatchedTotal, Assert.Single(over.Statuses).Value);
         var bear = DeckLegalityChecker.CheckLegality(MtgFormat.Commander, Commander(99, "Bear"), colours, (_, _) => CardLegalityStatus.Legal);
-        Assert.Equal((Ids.weg(), Flags.Disallowed), (Assert.Single(bear.Issues).CardName, bear.Statuses["Bear"]));
+        Assert.Equal((Ids.weg(), Flags.Disallowed), (Assert.Single(bear.Issues).Code, bear.Statuses["Bear"]));
 
         var unruled = DeckLegalityChecker.CheckLegality(MtgFormat.Custom,
             [new Entry("Known", 9, DeckZones.MainZone), new Entry("Lost", 1, DeckZones.MainZone), new Entry("LOST", 1, DeckZones.SideboardZone)],
             n => n == "Known" ? Fact(n) : null, (_, _) => CardLegalityStatus.Banned);
         var issue = Assert.Single(unruled.Issues);
-        Assert.Equal((Ids.wdj(), "1" + Ids.wdk() + Ids.wat() + Ids.wdm()), (issue.CardName, issue.Message));
+        Assert.Equal((Ids.wdj(), "1" + Ids.wdk() + Ids.wat() + Ids.wdm()), (issue.Code, issue.Message));
         Assert.Equal(Flags.MissingFacts, Assert.Single(unruled.Statuses).Value);
     }
 

@@ -41,8 +41,8 @@ public class DraftTests
     [Fact]
     public void DraftPicker_seeds_samples_the_top_candidates_and_reads_colors()
     {
-        var seats = DraftPicker.GenerateBoosters(8, 42);
-        var again = DraftPicker.GenerateBoosters(8, 42);
+        var seats = DraftPicker.GenerateSeatProfiles(8, 42);
+        var again = DraftPicker.GenerateSeatProfiles(8, 42);
         Assert.Equal(8, seats.Count);
         Assert.Equal(seats.Select(s => s.GetAxisWeights()), again.Select(s => s.GetAxisWeights()));
         Assert.Equal(seats.Select(s => s.GetTemperature()), again.Select(s => s.GetTemperature()));

@@ -5,7 +5,7 @@ namespace Catalog.Export;
 /// rarity, its sampling temperature (lower picks the top card more often), the pick number from
 /// which it penalizes cards outside its colors, and its weights on the five color axes.
 /// </summary>
-public sealed class DraftCard
+public sealed class DraftSeatProfile
 {
     private readonly double powerWeight;
     private readonly double colorFitWeight;
@@ -15,7 +15,7 @@ public sealed class DraftCard
     private readonly int starvationStart;
     private double[] axisWeights = [];
 
-    private DraftCard(double power, double colorFit, double urgency, double rarity, double temperature, int starvationStart)
+    private DraftSeatProfile(double power, double colorFit, double urgency, double rarity, double temperature, int starvationStart)
     {
         powerWeight = power;
         colorFitWeight = colorFit;
@@ -27,9 +27,9 @@ public sealed class DraftCard
 
     /// <summary>
     /// The shared archetypes, in order: balanced, power-first, color-loyal and rare-drafting. They
-    /// carry no axis weights; DraftPicker.GenerateBoosters sets those on a copy per seat.
+    /// carry no axis weights; DraftPicker.GenerateSeatProfiles sets those on a copy per seat.
     /// </summary>
-    public static readonly IReadOnlyList<DraftCard> Archetypes =
+    public static readonly IReadOnlyList<DraftSeatProfile> Archetypes =
     [
         new(1.0, 1.0, 1.0, 1.0, 1.0, 10),
         new(1.5, 0.5, 1.0, 0.5, 0.8, 12),
@@ -40,13 +40,13 @@ public sealed class DraftCard
     /// <summary>
     /// The copy has its own axis weights, so setting them leaves the archetype unchanged.
     /// </summary>
-    public DraftCard Copy() => new(powerWeight, colorFitWeight, urgencyWeight, rarityWeight, temperature, starvationStart)
+    public DraftSeatProfile Copy() => new(powerWeight, colorFitWeight, urgencyWeight, rarityWeight, temperature, starvationStart)
     {
         axisWeights = (double[])axisWeights.Clone()
     };
 
     public double[] GetAxisWeights() => axisWeights;
-    public void SetAxisWeights(double[] a) => axisWeights = a;
+    public void SetAxisWeights(double[] weights) => axisWeights = weights;
     public double GetPowerWeight() => powerWeight;
     public double GetColorFitWeight() => colorFitWeight;
     public double GetUrgencyWeight() => urgencyWeight;
