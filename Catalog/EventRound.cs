@@ -43,8 +43,8 @@ namespace Catalog
         /// <summary>
         /// Only the reference is fixed; entries can still be changed through the getter.
         /// </summary>
-        private readonly List<CardEntry2> games;
-        public required List<CardEntry2> Games { get => games; init => games = value; }
+        private readonly List<CatalogCardEntry> games;
+        public required List<CatalogCardEntry> Games { get => games; init => games = value; }
 
     }
 }

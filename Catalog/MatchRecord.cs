@@ -81,8 +81,8 @@ namespace Catalog
             builder.Append(Resources.IdGenerator.xkz());
             builder.Append(this.RoundNumber.ToString());
             builder.Append(Resources.IdGenerator.wta());
-            // The cast picks the Append(object) overload; a null Note appends nothing.
-            builder.Append((object?)this.Note);
+            // A null Note appends nothing.
+            builder.Append(this.Note);
             return true;
 
         }

@@ -40,16 +40,15 @@ namespace Catalog
         /// </summary>
         public static MatchupInfo FromRound(int round, string? opponent, string? p1Archetype, string? p2Archetype)
         {
-            MatchupInfo info = new MatchupInfo
+            return new MatchupInfo
             {
                 IsLeague = true,
                 IsSwiss = false,
-                RoundNumber = new int?(round),
+                RoundNumber = round,
                 Opponent = opponent,
                 Archetype1 = p1Archetype,
                 Archetype2 = p2Archetype
             };
-            return info;
         }
 
         /// <summary>
@@ -57,14 +56,13 @@ namespace Catalog
         /// </summary>
         public static MatchupInfo FromPlayers(string? opponent, string player)
         {
-            MatchupInfo info = new MatchupInfo
+            return new MatchupInfo
             {
                 IsLeague = false,
                 IsSwiss = true,
                 Opponent = opponent,
                 Player = player
             };
-            return info;
         }
 
         /// <summary>
@@ -73,14 +71,13 @@ namespace Catalog
         /// </summary>
         public static MatchupInfo FromArchetype(string? opponent, string? archetype)
         {
-            MatchupInfo info = new MatchupInfo
+            return new MatchupInfo
             {
                 IsLeague = false,
                 IsSwiss = false,
                 Opponent = opponent,
                 Archetype = archetype
             };
-            return info;
         }
 
     }

@@ -22,8 +22,8 @@ namespace Catalog
         /// </summary>
         [JsonPropertyName("cards_rented_count")] public int CardsRentedCount { get => cardsRentedCount; init => cardsRentedCount = value; }
 
-        private readonly List<CardEntry2> cardsRented;
-        [JsonPropertyName("cards_rented")] public required List<CardEntry2> CardsRented { get => cardsRented; init => cardsRented = value; }
+        private readonly List<CatalogCardEntry> cardsRented;
+        [JsonPropertyName("cards_rented")] public required List<CatalogCardEntry> CardsRented { get => cardsRented; init => cardsRented = value; }
 
     }
 }

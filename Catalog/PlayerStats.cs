@@ -13,36 +13,36 @@ namespace Catalog
 		{
 			return player1Wins;
 		}
-		public void SetPlayer1Wins(int a)
+		public void SetPlayer1Wins(int value)
 		{
-			player1Wins=a;
+			player1Wins=value;
 		}
 		private int player1Losses;
 		public int GetPlayer1Losses()
 		{
 			return player1Losses;
 		}
-		public void SetPlayer1Losses(int a)
+		public void SetPlayer1Losses(int value)
 		{
-			player1Losses=a;
+			player1Losses=value;
 		}
 		private int player1Draws;
 		public int GetPlayer1Draws()
 		{
 			return player1Draws;
 		}
-		public void SetPlayer1Draws(int a)
+		public void SetPlayer1Draws(int value)
 		{
-			player1Draws=a;
+			player1Draws=value;
 		}
 		private int player2Wins;
 		public int GetPlayer2Wins()
 		{
 			return player2Wins;
 		}
-		public void SetPlayer2Wins(int a)
+		public void SetPlayer2Wins(int value)
 		{
-			player2Wins=a;
+			player2Wins=value;
 		}
 		/// <summary>
 		/// Null until set.
@@ -52,81 +52,81 @@ namespace Catalog
 		{
 			return matchMinutes;
 		}
-		public void SetMatchMinutes(double? a)
+		public void SetMatchMinutes(double? value)
 		{
-			matchMinutes=a;
+			matchMinutes=value;
 		}
 		private int player2Losses;
 		public int GetPlayer2Losses()
 		{
 			return player2Losses;
 		}
-		public void SetPlayer2Losses(int a)
+		public void SetPlayer2Losses(int value)
 		{
-			player2Losses=a;
+			player2Losses=value;
 		}
 		private int player2Draws;
 		public int GetPlayer2Draws()
 		{
 			return player2Draws;
 		}
-		public void SetPlayer2Draws(int a)
+		public void SetPlayer2Draws(int value)
 		{
-			player2Draws=a;
+			player2Draws=value;
 		}
 		private int player1Life;
 		public int GetPlayer1Life()
 		{
 			return player1Life;
 		}
-		public void SetPlayer1Life(int a)
+		public void SetPlayer1Life(int value)
 		{
-			player1Life=a;
+			player1Life=value;
 		}
 		private int player2Life;
 		public int GetPlayer2Life()
 		{
 			return player2Life;
 		}
-		public void SetPlayer2Life(int a)
+		public void SetPlayer2Life(int value)
 		{
-			player2Life=a;
+			player2Life=value;
 		}
 		private int player1Mana;
 		public int GetPlayer1Mana()
 		{
 			return player1Mana;
 		}
-		public void SetPlayer1Mana(int a)
+		public void SetPlayer1Mana(int value)
 		{
-			player1Mana=a;
+			player1Mana=value;
 		}
 		private int player2Mana;
 		public int GetPlayer2Mana()
 		{
 			return player2Mana;
 		}
-		public void SetPlayer2Mana(int a)
+		public void SetPlayer2Mana(int value)
 		{
-			player2Mana=a;
+			player2Mana=value;
 		}
 		private int turnCount;
 		public int GetTurnCount()
 		{
 			return turnCount;
 		}
-		public void SetTurnCount(int a)
+		public void SetTurnCount(int value)
 		{
-			turnCount=a;
+			turnCount=value;
 		}
 		private int phaseCount;
 		public int GetPhaseCount()
 		{
 			return phaseCount;
 		}
-		public void SetPhaseCount(int a)
+		public void SetPhaseCount(int value)
 		{
-			phaseCount=a;
+			phaseCount=value;
 		}
 	}
 	/// <summary>
@@ -143,9 +143,9 @@ namespace Catalog
 		{
 			return seatNumber;
 		}
-		public void SetSeatNumber(int a)
+		public void SetSeatNumber(int value)
 		{
-			seatNumber=a;
+			seatNumber=value;
 		}
 		public required string Format
 		{
@@ -162,18 +162,18 @@ namespace Catalog
 		{
 			return zone;
 		}
-		public void SetZone(string a)
+		public void SetZone(string value)
 		{
-			zone=a;
+			zone=value;
 		}
 		private DateTime startedAt;
 		public DateTime GetStartedAt()
 		{
 			return startedAt;
 		}
-		public void SetStartedAt(DateTime a)
+		public void SetStartedAt(DateTime value)
 		{
-			startedAt=a;
+			startedAt=value;
 		}
 		/// <summary>
 		/// Null until set, unlike the int counts, which start at 0.
@@ -183,18 +183,18 @@ namespace Catalog
 		{
 			return turnCount;
 		}
-		public void SetTurnCount(int? a)
+		public void SetTurnCount(int? value)
 		{
-			turnCount=a;
+			turnCount=value;
 		}
 		private int damage;
 		public int GetDamage()
 		{
 			return damage;
 		}
-		public void SetDamage(int a)
+		public void SetDamage(int value)
 		{
-			damage=a;
+			damage=value;
 		}
 		public required string Opponent
 		{
@@ -206,54 +206,54 @@ namespace Catalog
 		{
 			return lifeTotal;
 		}
-		public void SetLifeTotal(string a)
+		public void SetLifeTotal(string value)
 		{
-			lifeTotal=a;
+			lifeTotal=value;
 		}
 		private int handCount;
 		public int GetHandCount()
 		{
 			return handCount;
 		}
-		public void SetHandCount(int a)
+		public void SetHandCount(int value)
 		{
-			handCount=a;
+			handCount=value;
 		}
 		private int? graveyardCount;
 		public int? GetGraveyardCount()
 		{
 			return graveyardCount;
 		}
-		public void SetGraveyardCount(int? a)
+		public void SetGraveyardCount(int? value)
 		{
-			graveyardCount=a;
+			graveyardCount=value;
 		}
 		private string note;
 		public string GetNote()
 		{
 			return note;
 		}
-		public void SetNote(string a)
+		public void SetNote(string value)
 		{
-			note=a;
+			note=value;
 		}
 		private bool isActive;
 		public bool GetIsActive()
 		{
 			return isActive;
 		}
-		public void SetIsActive(bool a)
+		public void SetIsActive(bool value)
 		{
-			isActive=a;
+			isActive=value;
 		}
 		private int priority;
 		public int GetPriority()
 		{
 			return priority;
 		}
-		public void SetPriority(int a)
+		public void SetPriority(int value)
 		{
-			priority=a;
+			priority=value;
 		}
 		public required string Result
 		{
@@ -265,36 +265,36 @@ namespace Catalog
 		{
 			return phase;
 		}
-		public void SetPhase(string a)
+		public void SetPhase(string value)
 		{
-			phase=a;
+			phase=value;
 		}
 		private int score;
 		public int GetScore()
 		{
 			return score;
 		}
-		public void SetScore(int a)
+		public void SetScore(int value)
 		{
-			score=a;
+			score=value;
 		}
 		private int? rank;
 		public int? GetRank()
 		{
 			return rank;
 		}
-		public void SetRank(int? a)
+		public void SetRank(int? value)
 		{
-			rank=a;
+			rank=value;
 		}
 		private string deckName;
 		public string GetDeckName()
 		{
 			return deckName;
 		}
-		public void SetDeckName(string a)
+		public void SetDeckName(string value)
 		{
-			deckName=a;
+			deckName=value;
 		}
 		/// <summary>
 		/// isWinner and isLoser are set separately. Nothing here keeps them exclusive, so both can
@@ -305,27 +305,27 @@ namespace Catalog
 		{
 			return isWinner;
 		}
-		public void SetIsWinner(bool a)
+		public void SetIsWinner(bool value)
 		{
-			isWinner=a;
+			isWinner=value;
 		}
 		private bool isLoser;
 		public bool GetIsLoser()
 		{
 			return isLoser;
 		}
-		public void SetIsLoser(bool a)
+		public void SetIsLoser(bool value)
 		{
-			isLoser=a;
+			isLoser=value;
 		}
 		private DateTime recordedAt;
 		public DateTime GetRecordedAt()
 		{
 			return recordedAt;
 		}
-		public void SetRecordedAt(DateTime a)
+		public void SetRecordedAt(DateTime value)
 		{
-			recordedAt=a;
+			recordedAt=value;
 		}
 		/// <summary>
 		/// The field initializer runs before any object initializer, so a Summary given at
@@ -348,9 +348,9 @@ namespace Catalog
 		{
 			return memo;
 		}
-		public void SetMemo(string a)
+		public void SetMemo(string value)
 		{
-			memo=a;
+			memo=value;
 		}
 	}
 	public sealed class MatchLog
@@ -501,9 +501,9 @@ namespace Catalog
 	/// <summary>
 	/// Absent "catalog_id" or "quantity" read as 0. Only "card_name" must be present.
 	/// </summary>
-	public sealed class CardEntry2
+	public sealed class CatalogCardEntry
 	{
-		public CardEntry2()
+		public CatalogCardEntry()
 		{
 		}
 		[JsonPropertyName("catalog_id")]
@@ -536,45 +536,45 @@ namespace Catalog
 		{
 			return title;
 		}
-		public void SetTitle(string a)
+		public void SetTitle(string value)
 		{
-			title=a;
+			title=value;
 		}
 		private string subtitle=Resources.IdGenerator.DefaultText();
 		public string GetSubtitle()
 		{
 			return subtitle;
 		}
-		public void SetSubtitle(string a)
+		public void SetSubtitle(string value)
 		{
-			subtitle=a;
+			subtitle=value;
 		}
 		private string owner=Resources.IdGenerator.DefaultText();
 		public string GetOwner()
 		{
 			return owner;
 		}
-		public void SetOwner(string a)
+		public void SetOwner(string value)
 		{
-			owner=a;
+			owner=value;
 		}
 		private string notes=Resources.IdGenerator.DefaultText();
 		public string GetNotes()
 		{
 			return notes;
 		}
-		public void SetNotes(string a)
+		public void SetNotes(string value)
 		{
-			notes=a;
+			notes=value;
 		}
 		private DeckHeader header=new();
 		public DeckHeader GetHeader()
 		{
 			return header;
 		}
-		public void SetHeader(DeckHeader a)
+		public void SetHeader(DeckHeader value)
 		{
-			header=a;
+			header=value;
 		}
 		private System.Collections.Generic.List<DeckCard> cards=new();
 		/// <summary>
@@ -588,72 +588,72 @@ namespace Catalog
 		/// Stores the given reference with no copy and no null check. Later changes to the caller's
 		/// list show up here, and a null makes GetCards return null.
 		/// </summary>
-		public void SetCards(System.Collections.Generic.List<DeckCard> a)
+		public void SetCards(System.Collections.Generic.List<DeckCard> value)
 		{
-			cards=a;
+			cards=value;
 		}
 		private System.Collections.Generic.List<DeckSlot> mainCards=new();
 		public System.Collections.Generic.List<DeckSlot> GetMainCards()
 		{
 			return mainCards;
 		}
-		public void SetMainCards(System.Collections.Generic.List<DeckSlot> a)
+		public void SetMainCards(System.Collections.Generic.List<DeckSlot> value)
 		{
-			mainCards=a;
+			mainCards=value;
 		}
 		private System.Collections.Generic.List<DeckSlot> sideCards=new();
 		public System.Collections.Generic.List<DeckSlot> GetSideCards()
 		{
 			return sideCards;
 		}
-		public void SetSideCards(System.Collections.Generic.List<DeckSlot> a)
+		public void SetSideCards(System.Collections.Generic.List<DeckSlot> value)
 		{
-			sideCards=a;
+			sideCards=value;
 		}
 		private System.Collections.Generic.List<DeckExtra> extras=new();
 		public System.Collections.Generic.List<DeckExtra> GetExtras()
 		{
 			return extras;
 		}
-		public void SetExtras(System.Collections.Generic.List<DeckExtra> a)
+		public void SetExtras(System.Collections.Generic.List<DeckExtra> value)
 		{
-			extras=a;
+			extras=value;
 		}
 		private System.Collections.Generic.List<DeckRule> rules=new();
 		public System.Collections.Generic.List<DeckRule> GetRules()
 		{
 			return rules;
 		}
-		public void SetRules(System.Collections.Generic.List<DeckRule> a)
+		public void SetRules(System.Collections.Generic.List<DeckRule> value)
 		{
-			rules=a;
+			rules=value;
 		}
 		private System.Collections.Generic.List<String> tags=new();
 		public System.Collections.Generic.List<string> GetTags()
 		{
 			return tags;
 		}
-		public void SetTags(System.Collections.Generic.List<string> a)
+		public void SetTags(System.Collections.Generic.List<string> value)
 		{
-			tags=a;
+			tags=value;
 		}
 		private DeckStats stats=new();
 		public DeckStats GetStats()
 		{
 			return stats;
 		}
-		public void SetStats(DeckStats a)
+		public void SetStats(DeckStats value)
 		{
-			stats=a;
+			stats=value;
 		}
 		private DeckSettings settings=new();
 		public DeckSettings GetSettings()
 		{
 			return settings;
 		}
-		public void SetSettings(DeckSettings a)
+		public void SetSettings(DeckSettings value)
 		{
-			settings=a;
+			settings=value;
 		}
 	}
 	/// <summary>
@@ -667,18 +667,18 @@ namespace Catalog
 		{
 			return label;
 		}
-		public void SetLabel(string a)
+		public void SetLabel(string value)
 		{
-			label=a;
+			label=value;
 		}
 		private System.Collections.Generic.List<String> items=new();
 		public System.Collections.Generic.List<string> GetItems()
 		{
 			return items;
 		}
-		public void SetItems(System.Collections.Generic.List<string> a)
+		public void SetItems(System.Collections.Generic.List<string> value)
 		{
-			items=a;
+			items=value;
 		}
 	}
 }

@@ -40,5 +40,5 @@ public static class GeoMath
     }
 
     private static double ToRadians(double degrees) =>
-        degrees * Math.PI / 180.0;
+        degrees * Math.PI / LayoutLimits.HalfTurnDegrees;
 }

@@ -49,7 +49,7 @@ public sealed record StatsFilter(
     MtgFormat?    Format           = null,
     StatsCategory Category         = StatsCategory.All,
     string?       Deck             = null,
-    // ---- P1.L3 extensions used by named views (drill-down URLs) -------
+    // ---- Extensions used by named views (drill-down URLs) -------
     int?          UserEventId      = null,
     string?       LimitedType      = null,
     string?       Colors           = null,
