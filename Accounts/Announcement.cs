@@ -10,37 +10,31 @@ public sealed class Announcement
     /// <summary>
     /// Reads 0 until SetId is called.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public long GetId()
     {
 		return id;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetId(long value)
     {
 		id = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetTitle()
     {
 		return title;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetTitle(string value)
     {
 		title = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetBody()
     {
 		return body;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetBody(string value)
     {
 		body = value;
@@ -62,25 +56,21 @@ public sealed class Announcement
 		}
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetUrl()
     {
 		return url;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetUrl(string value)
     {
 		url = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.DateTime GetPublishedAt()
     {
 		return publishedAt;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetPublishedAt(global::System.DateTime value)
     {
 		publishedAt = value;

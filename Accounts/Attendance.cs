@@ -8,37 +8,31 @@ namespace Accounts;
 /// </summary>
 public sealed class Attendance
 {
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetId()
     {
 		return id;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetId(int value)
     {
 		this.id = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetComment()
     {
 		return comment;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetComment(string value)
     {
 		this.comment = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetSeatNumber()
     {
 		return seatNumber;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetSeatNumber(int value)
     {
 		this.seatNumber = value;
@@ -47,49 +41,41 @@ public sealed class Attendance
     /// <summary>
     /// Returns null until SetPlayer is called, though the type is not marked nullable.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public global::App.Sideboard.Player GetPlayer()
     {
 		return player;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetPlayer(global::App.Sideboard.Player value)
     {
 		this.player = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::FenteRen.Core.Entities.Enums.AttendanceStatus GetStatus()
     {
 		return status;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetStatus(global::FenteRen.Core.Entities.Enums.AttendanceStatus value)
     {
 		status = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.DateTime GetCheckedInAt()
     {
 		return checkedInAt;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetCheckedInAt(global::System.DateTime value)
     {
 		checkedInAt = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.DateTime GetUpdatedAt()
     {
 		return updatedAt;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetUpdatedAt(global::System.DateTime value)
     {
 		updatedAt = value;

@@ -7,13 +7,11 @@ namespace Accounts;
 /// </summary>
 public sealed class Deck
 {
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetEntryNumber()
     {
 		return entryNumber;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetEntryNumber(int value)
     {
 		this.entryNumber = value;
@@ -23,49 +21,41 @@ public sealed class Deck
     /// Wins and Losses are separate counters with no bounds check. For example, 3 wins and 1 loss
     /// are stored as those two numbers, with no total or rate kept here.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetWins()
     {
 		return wins;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetWins(int value)
     {
 		this.wins = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetLosses()
     {
 		return losses;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetLosses(int value)
     {
 		losses = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::App.Sideboard.Player GetPlayer()
     {
 		return player;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetPlayer(global::App.Sideboard.Player value)
     {
 		player = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetDeckName()
     {
 		return deckName;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetDeckName(string value)
     {
 		deckName = value;
@@ -86,13 +76,11 @@ public sealed class Deck
 		}
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.DateTime GetCreatedAt()
     {
 		return createdAt;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetCreatedAt(global::System.DateTime value)
     {
 		createdAt = value;

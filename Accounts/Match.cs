@@ -8,73 +8,61 @@ namespace Accounts;
 /// </summary>
 public sealed class Match
 {
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetNumber()
     {
 		return number;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetNumber(int value)
     {
 		number = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetLabel()
     {
 		return label;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetLabel(string value)
     {
 		label = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetCode()
     {
 		return code;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetCode(string value)
     {
 		code = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public double GetScore()
     {
 		return score;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetScore(double value)
     {
 		score = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public double GetWeight()
     {
 		return weight;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetWeight(double value)
     {
 		weight = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public double GetTimeLimitMinutes()
     {
 		return timeLimitMinutes;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetTimeLimitMinutes(double value)
     {
 		timeLimitMinutes = value;
@@ -104,49 +92,41 @@ public sealed class Match
 		}
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public bool GetIsActive()
     {
 		return isActive;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetIsActive(bool value)
     {
 		isActive = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.Nullable<global::System.DateTime> GetCompletedAt()
     {
 		return completedAt;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetCompletedAt(global::System.Nullable<global::System.DateTime> value)
     {
 		completedAt = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.DateTime GetCreatedAt()
     {
 		return createdAt;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetCreatedAt(global::System.DateTime value)
     {
 		createdAt = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.Collections.Generic.ICollection<global::Accounts.Game> GetGames()
     {
 		return games;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetGames(global::System.Collections.Generic.ICollection<global::Accounts.Game> value)
     {
 		games = value;

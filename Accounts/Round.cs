@@ -7,13 +7,11 @@ namespace Accounts;
 /// </summary>
 public sealed class Round
 {
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetNumber()
     {
 		return number;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetNumber(int value)
     {
 		this.number = value;
@@ -22,61 +20,51 @@ public sealed class Round
     /// <summary>
     /// Stored on its own; this type holds no match collection to check it against.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetMatchCount()
     {
 		return matchCount;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetMatchCount(int value)
     {
 		this.matchCount = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetName()
     {
 		return name;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetName(string value)
     {
 		this.name = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetLabel()
     {
 		return label;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetLabel(string value)
     {
 		this.label = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetComment()
     {
 		return comment;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetComment(string value)
     {
 		comment = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.DateTime GetStartedAt()
     {
 		return startedAt;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetStartedAt(global::System.DateTime value)
     {
 		startedAt = value;
@@ -86,13 +74,11 @@ public sealed class Round
     /// Null until set. Setting it does not add this round to the tournament's Rounds, and adding it
     /// there does not set this, so both sides must be assigned.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public global::Accounts.Tournament? GetTournament()
     {
 		return tournament;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetTournament(global::Accounts.Tournament? value)
     {
 		tournament = value;

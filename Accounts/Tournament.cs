@@ -10,85 +10,71 @@ namespace Accounts;
 /// </summary>
 public sealed class Tournament
 {
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetMaxPlayers()
     {
 		return maxPlayers;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetMaxPlayers(int value)
     {
 		maxPlayers = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetCode()
     {
 		return code;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetCode(string value)
     {
 		code = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetSlug()
     {
 		return slug;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetSlug(string value)
     {
 		slug = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::FenteRen.Core.Entities.Enums.MtgFormat GetFormat()
     {
 		return format;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetFormat(global::FenteRen.Core.Entities.Enums.MtgFormat value)
     {
 		format = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.DateTime GetStartDate()
     {
 		return startDate;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetStartDate(global::System.DateTime value)
     {
 		startDate = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public string GetVenue()
     {
 		return venue;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetVenue(string value)
     {
 		venue = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::FenteRen.Core.Entities.Enums.EventType GetEventType()
     {
 		return eventType;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetEventType(global::FenteRen.Core.Entities.Enums.EventType value)
     {
 		eventType = value;
@@ -110,13 +96,11 @@ public sealed class Tournament
     /// Null until assigned. Kept apart from MaxPlayers, a plain int that reads 0 when never set;
     /// nothing here makes the two agree.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public int? GetEntryLimit()
     {
 		return entryLimit;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetEntryLimit(int? value)
     {
 		entryLimit = value;
@@ -125,25 +109,21 @@ public sealed class Tournament
     /// <summary>
     /// Stored on its own; nothing here keeps it equal to the number of entries in Rounds.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public int GetRoundCount()
     {
 		return roundCount;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetRoundCount(int value)
     {
 		roundCount = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.DateTime GetCreatedAt()
     {
 		return createdAt;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetCreatedAt(global::System.DateTime value)
     {
 		createdAt = value;
@@ -152,13 +132,11 @@ public sealed class Tournament
     /// <summary>
     /// No setter touches this; it keeps its construction time until a caller sets it.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.DateTime GetUpdatedAt()
     {
 		return updatedAt;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetUpdatedAt(global::System.DateTime value)
     {
 		updatedAt = value;
@@ -167,7 +145,6 @@ public sealed class Tournament
     /// <summary>
     /// Returns the stored collection itself, not a copy, so adding to it changes this tournament.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.Collections.Generic.ICollection<global::App.Bindings.CardSearchQuery> GetPlayers()
     {
 		return players;
@@ -176,19 +153,16 @@ public sealed class Tournament
     /// <summary>
     /// Replaces the whole collection; the previous one is no longer referenced from here.
     /// </summary>
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetPlayers(global::System.Collections.Generic.ICollection<global::App.Bindings.CardSearchQuery> value)
     {
 		players = value;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public global::System.Collections.Generic.ICollection<global::Accounts.Round> GetRounds()
     {
 		return rounds;
 	}
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void SetRounds(global::System.Collections.Generic.ICollection<global::Accounts.Round> value)
     {
 		rounds = value;

@@ -32,73 +32,61 @@ public class Group : IEquatable<Group>
 
     protected virtual Type EqualityContract => typeof(Group);
 
-    [CompilerGenerated]
     public int GetIndex()
     {
         return index;
     }
 
-    [CompilerGenerated]
     public void SetIndex(int value)
     {
         index = value;
     }
 
-    [CompilerGenerated]
     public int GetSize()
     {
         return size;
     }
 
-    [CompilerGenerated]
     public void SetSize(int value)
     {
         size = value;
     }
 
-    [CompilerGenerated]
     public int GetDepth()
     {
         return depth;
     }
 
-    [CompilerGenerated]
     public void SetDepth(int value)
     {
         depth = value;
     }
 
-    [CompilerGenerated]
     public int GetLevel()
     {
         return level;
     }
 
-    [CompilerGenerated]
     public void SetLevel(int value)
     {
         level = value;
     }
 
-    [CompilerGenerated]
     public int GetWeight()
     {
         return weight;
     }
 
-    [CompilerGenerated]
     public void SetWeight(int value)
     {
         weight = value;
     }
 
-    [CompilerGenerated]
     public IEnumerable<SearchResults> GetItems()
     {
         return items;
     }
 
-    [CompilerGenerated]
     public void SetItems(IEnumerable<SearchResults> value)
     {
         items = value;

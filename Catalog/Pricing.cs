@@ -36,73 +36,61 @@ public class Pricing : IEquatable<Pricing>
     /// </summary>
     protected virtual Type EqualityContract => typeof(Pricing);
 
-    [CompilerGenerated]
     public int GetCode()
     {
         return code;
     }
 
-    [CompilerGenerated]
     public void SetCode(int value)
     {
         code = value;
     }
 
-    [CompilerGenerated]
     public int GetVersion()
     {
         return version;
     }
 
-    [CompilerGenerated]
     public void SetVersion(int value)
     {
         version = value;
     }
 
-    [CompilerGenerated]
     public int GetTier()
     {
         return tier;
     }
 
-    [CompilerGenerated]
     public void SetTier(int value)
     {
         tier = value;
     }
 
-    [CompilerGenerated]
     public int GetRank()
     {
         return rank;
     }
 
-    [CompilerGenerated]
     public void SetRank(int value)
     {
         rank = value;
     }
 
-    [CompilerGenerated]
     public int GetScore()
     {
         return score;
     }
 
-    [CompilerGenerated]
     public void SetScore(int value)
     {
         score = value;
     }
 
-    [CompilerGenerated]
     public decimal? GetPrice()
     {
         return price;
     }
 
-    [CompilerGenerated]
     public void SetPrice(decimal? value)
     {
         price = value;

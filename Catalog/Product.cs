@@ -53,73 +53,61 @@ public class Product : IEquatable<Product>
 
     protected virtual Type EqualityContract => typeof(Product);
 
-    [CompilerGenerated]
     public string GetName()
     {
         return name;
     }
 
-    [CompilerGenerated]
     public void SetName(string value)
     {
         name = value;
     }
 
-    [CompilerGenerated]
     public string GetBrand()
     {
         return brand;
     }
 
-    [CompilerGenerated]
     public void SetBrand(string value)
     {
         brand = value;
     }
 
-    [CompilerGenerated]
     public string GetCategory()
     {
         return category;
     }
 
-    [CompilerGenerated]
     public void SetCategory(string value)
     {
         category = value;
     }
 
-    [CompilerGenerated]
     public string GetColor()
     {
         return color;
     }
 
-    [CompilerGenerated]
     public void SetColor(string value)
     {
         color = value;
     }
 
-    [CompilerGenerated]
     public string GetSku()
     {
         return sku;
     }
 
-    [CompilerGenerated]
     public void SetSku(string value)
     {
         sku = value;
     }
 
-    [CompilerGenerated]
     public string GetDescription()
     {
         return description;
     }
 
-    [CompilerGenerated]
     public void SetDescription(string value)
     {
         description = value;
@@ -135,61 +123,51 @@ public class Product : IEquatable<Product>
         init => imageUrl = value;
     }
 
-    [CompilerGenerated]
     public AccountStatus GetStatus()
     {
         return status;
     }
 
-    [CompilerGenerated]
     public void SetStatus(AccountStatus value)
     {
         status = value;
     }
 
-    [CompilerGenerated]
     public AccountRole GetKind()
     {
         return kind;
     }
 
-    [CompilerGenerated]
     public void SetKind(AccountRole value)
     {
         kind = value;
     }
 
-    [CompilerGenerated]
     public int GetStock()
     {
         return stock;
     }
 
-    [CompilerGenerated]
     public void SetStock(int value)
     {
         stock = value;
     }
 
-    [CompilerGenerated]
     public decimal? GetCost()
     {
         return cost;
     }
 
-    [CompilerGenerated]
     public void SetCost(decimal? value)
     {
         cost = value;
     }
 
-    [CompilerGenerated]
     public int? GetDiscount()
     {
         return discount;
     }
 
-    [CompilerGenerated]
     public void SetDiscount(int? value)
     {
         discount = value;

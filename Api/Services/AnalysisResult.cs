@@ -57,73 +57,61 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 	/// </summary>
 	protected virtual System.Type EqualityType => typeof(AnalysisResult);
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public bool GetIsEnabled()
 	{
 		return isEnabled;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetIsEnabled(bool value)
 	{
 		isEnabled = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetTitle()
 	{
 		return title;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetTitle(string value)
 	{
 		title = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetDescription()
 	{
 		return description;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetDescription(string value)
 	{
 		description = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetLink()
 	{
 		return link;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetLink(string value)
 	{
 		link = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public float GetConfidence()
 	{
 		return confidence;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetConfidence(float value)
 	{
 		confidence = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public float GetScore()
 	{
 		return score;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetScore(float value)
 	{
 		score = value;
@@ -145,25 +133,21 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 		}
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public Bounds GetMetadata()
 	{
 		return metadata;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetMetadata(Bounds value)
 	{
 		metadata = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public ListingState GetDiagnostics()
 	{
 		return diagnostics;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetDiagnostics(ListingState value)
 	{
 		diagnostics = value;
@@ -181,25 +165,21 @@ public class AnalysisResult : System.IEquatable<AnalysisResult>
 		}
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public bool GetIsFinal()
 	{
 		return isFinal;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetIsFinal(bool value)
 	{
 		isFinal = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public bool GetIsNormalized()
 	{
 		return isNormalized;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetIsNormalized(bool value)
 	{
 		isNormalized = value;

@@ -62,73 +62,61 @@ public class Candidate : System.IEquatable<Candidate>
 	/// </summary>
 	protected virtual System.Type EqualityType => typeof(Candidate);
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetName()
 	{
 		return name;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetName(string value)
 	{
 		name = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetSubtitle()
 	{
 		return subtitle;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetSubtitle(string value)
 	{
 		subtitle = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetAuthor()
 	{
 		return author;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetAuthor(string value)
 	{
 		author = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetPublisher()
 	{
 		return publisher;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetPublisher(string value)
 	{
 		publisher = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetCategory()
 	{
 		return category;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetCategory(string value)
 	{
 		category = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetGenre()
 	{
 		return genre;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetGenre(string value)
 	{
 		genre = value;
@@ -150,85 +138,71 @@ public class Candidate : System.IEquatable<Candidate>
 		}
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public float GetRating()
 	{
 		return rating;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetRating(float value)
 	{
 		rating = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public float GetWeight()
 	{
 		return weight;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetWeight(float value)
 	{
 		weight = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public float? GetMinRating()
 	{
 		return minRating;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetMinRating(float? value)
 	{
 		minRating = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public float? GetMaxRating()
 	{
 		return maxRating;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetMaxRating(float? value)
 	{
 		maxRating = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public string GetCode()
 	{
 		return code;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetCode(string value)
 	{
 		code = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public decimal? GetPrice()
 	{
 		return price;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetPrice(decimal? value)
 	{
 		price = value;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public decimal? GetDiscount()
 	{
 		return discount;
 	}
 
-	[System.Runtime.CompilerServices.CompilerGenerated]
 	public void SetDiscount(decimal? value)
 	{
 		discount = value;
