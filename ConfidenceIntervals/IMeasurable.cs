@@ -5,11 +5,6 @@ namespace ConfidenceIntervals;
 /// </summary>
 public interface IMeasurable
 {
-    /// <summary>
-    /// SpecialName marks this method in metadata as special to compilers and tools.
-    /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
     double GetPrimaryValue();
-    [global::System.Runtime.CompilerServices.SpecialName]
     double GetSecondaryValue();
 }
