@@ -4,7 +4,7 @@ using Ids = Resources.IdGenerator;
 using Locator = Abstractions.Locator;
 using PriceBand = Catalog.Export.PriceBand;
 
-namespace FenteRen.Tests.Core003;
+namespace FenteRen.Tests.Core;
 
 public class DefinitionTests
 {

@@ -6,7 +6,7 @@ using Deck = App.Cards.Deck;
 using Ids = Resources.IdGenerator;
 using RecordBase = Abstractions.RecordBase;
 
-namespace FenteRen.Tests.Core003;
+namespace FenteRen.Tests.Core;
 
 public class ValueObjectTests
 {

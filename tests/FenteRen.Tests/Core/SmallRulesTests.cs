@@ -18,7 +18,7 @@ using TaggedItem = Api.Services.TaggedItem;
 using ValueKind = Abstractions.ValueKind;
 using ValueRecord = Abstractions.ValueRecord;
 
-namespace FenteRen.Tests.Core003;
+namespace FenteRen.Tests.Core;
 
 public class SmallRulesTests
 {

@@ -2,7 +2,7 @@ using Xunit;
 using RandomState = Abstractions.RandomState;
 using XoshiroRandom = Abstractions.XoshiroRandom;
 
-namespace FenteRen.Tests.Core003;
+namespace FenteRen.Tests.Core;
 
 public class XoshiroRandomTests
 {

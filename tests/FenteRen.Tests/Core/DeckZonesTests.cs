@@ -2,7 +2,7 @@ using Xunit;
 using DeckZones = Accounts.DeckZones;
 using Ids = Resources.IdGenerator;
 
-namespace FenteRen.Tests.Core003;
+namespace FenteRen.Tests.Core;
 
 public class DeckZonesTests
 {
