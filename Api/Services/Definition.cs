@@ -121,13 +121,13 @@ namespace Api.Services {
             sb.Append(HasSecondTerm().ToString());
             return true;
         }
-        public static bool operator !=(Api.Services.Definition a, Api.Services.Definition b) {
-            return !(a == b);
+        public static bool operator !=(Api.Services.Definition left, Api.Services.Definition right) {
+            return !(left == right);
         }
-        public static bool operator ==(Api.Services.Definition a, Api.Services.Definition b) {
+        public static bool operator ==(Api.Services.Definition left, Api.Services.Definition right) {
             // If both sides are null this gives true. If only the left side is null it gives false
             // and never calls Equals.
-            return global::System.Object.ReferenceEquals(a, b) || (!global::System.Object.ReferenceEquals(a, null) && a.Equals(b));
+            return global::System.Object.ReferenceEquals(left, right) || (!global::System.Object.ReferenceEquals(left, null) && left.Equals(right));
         }
         public override int GetHashCode() {
             // The fields are folded in the same order Equals compares them, and the sum wraps on
